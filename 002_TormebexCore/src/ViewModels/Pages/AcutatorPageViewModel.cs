@@ -1,0 +1,12 @@
+namespace Tormebex.Core.ViewModels.Pages;
+
+/// <summary>
+/// Represents the Actuator page view model, allowing the user to configure actuator settings.
+/// </summary>
+public partial class AcutatorPageViewModel : PageViewModel
+{
+    /// <summary>
+    /// Configured Actuator Parameters.
+    /// </summary>
+    [ObservableProperty] private IActuatorParameters _actuatorParameters = new ActuatorOffParameters();
+}

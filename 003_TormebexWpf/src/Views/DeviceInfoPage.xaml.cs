@@ -1,0 +1,21 @@
+namespace Tormebex.Wpf.Views
+{
+    /// <summary>
+    /// This class defines a specialized <see cref="System.Windows.Controls.UserControl">UserControl</see> to document how the user interface is defined within the XML file <em>DeviceInfoPage.xaml</em>, that is loaded at runtime. Documentation can be generated for this class using the .NET utilitity <em>SandCastle</em>.
+    /// </summary>
+    public partial class DeviceInfoPage : System.Windows.Controls.UserControl 
+    {
+        /// <summary>
+        /// This constructor function instantiates a new object of type DeviceInfoPage.
+        /// <code>
+	///	// Initializes the constructor function instantiates a new object of type `DeviceInfoPage`.
+	///	InitializeComponent();
+        /// </code>
+        /// </summary>
+        public DeviceInfoPage()
+        {
+            // Initializes the constructor function instantiates a new object of type `DeviceInfoPage`.
+            this.InitializeComponent();
+        }
+    }
+}

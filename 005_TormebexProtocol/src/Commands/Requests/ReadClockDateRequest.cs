@@ -1,0 +1,19 @@
+using System;
+
+namespace Tormebex.Protocol.Commands.Requests
+{
+    /// <summary>
+    /// Sends no data bytes, so the command number alone requests this reading.
+    /// </summary>
+    public class ReadClockDateRequest : ICommandRequest
+    {
+        // Public interface
+
+        public CommandNumber CommandNumber => CommandNumber.ReadClockDate;
+
+        public byte[] GetDataBytes()
+        {
+            return Array.Empty<byte>();
+        }
+    }
+}
