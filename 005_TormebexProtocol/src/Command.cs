@@ -46,7 +46,7 @@ namespace Tormebex.Protocol
         public ushort DataLength { get; set; }
 
         /// <summary>
-        /// One of the codes defined in <see cref="CommandResponseCode"/>.<br/>
+        /// One of the codes defined in <see cref="Protocol.ResponseCode"/>.<br/>
         /// For response commands only.<br/>
         /// Always has a value if this is a <see cref="CommandType.ResponseCommand"/>.
         /// </summary>

@@ -76,7 +76,7 @@ public static class ToStringHelper
             LogStatus.TagPreConfigured => Strings["LogStatus.TagPreConfigured.Caption"],
             LogStatus.SettingsPreConfigured => Strings["LogStatus.SettingsPreConfigured.Caption"],
             LogStatus.TechAndTagPreConfigured => Strings["LogStatus.TechAndTagPreConfigured.Caption"],
-            LogStatus.TechAndSettingsPreConfigured => Strings["LogStatus.TechAndSettingsPreConfigured.Caption"],
+            LogStatus.TechAndSettingsPreConfigured => Strings["LogStatus.TechAndSettingsPreConfigured"],
             LogStatus.TagAndSettingsPreConfigured => Strings["LogStatus.TagAndSettingsPreConfigured.Caption"],
             LogStatus.AllPreConfigured => Strings["LogStatus.AllPreConfigured.Caption"],
             LogStatus.Running => Strings["LogStatus.Running.Caption"],

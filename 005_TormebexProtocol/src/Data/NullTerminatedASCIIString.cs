@@ -5,6 +5,8 @@ namespace Tormebex.Protocol.Data
 {
     internal static class NullTerminatedASCIIString
     {
+        public const int MaxDataBytes = 16;
+
         public static string FromBytes(byte[] bytes, int offset, int count)
         {
             int length = bytes.Length;

@@ -2,7 +2,7 @@ namespace Tormebex.Protocol.Commands.Responses;
 
 public class ReadMemoryResponse : ICommandResponse
 {
-    public CommandNumber CommandNumber => CommandNumber.ReadLogData;
+    public CommandNumber CommandNumber => CommandNumber.ReadMemory;
     public ushort NumberOfBytesRead { get; }
     public byte[] MemoryData { get; private set; } = Array.Empty<byte>();
 

@@ -27,7 +27,7 @@ namespace Tormebex.Protocol.Commands.Responses
 
         public CommandNumber CommandNumber => CommandNumber.WriteCalibrationCertificateInfo;
 
-        public static ReadCalibrationCertificateInfoResponse FromDataBytes(byte[] bytes, int offset)
+        public static WriteCalibrationCertificateInfoResponse FromDataBytes(byte[] bytes, int offset)
         {
             var maxOffset = bytes.Length - 1;
 
@@ -43,7 +43,7 @@ namespace Tormebex.Protocol.Commands.Responses
                 throw new ArgumentException("Too few bytes.", nameof(bytes));
             }
 
-            return new ReadCalibrationCertificateInfoResponse
+            return new WriteCalibrationCertificateInfoResponse
             {
                 CertificateInfo =
                     new CalibrationCertificateInformation

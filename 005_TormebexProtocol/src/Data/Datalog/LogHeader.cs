@@ -33,6 +33,7 @@ public class LogHeader
     public const int RequiredNumberOfBytes = StatusLength + PaddingLength +
         NumRecordsLength + MemOfstLength + StartDateTimeLength + LogSettings.RequiredNumberOfBytes +
         TechnicianStrLength + TagStrLength; // 80
+    public const int EncodedLength = RequiredNumberOfBytes;
 
     public const int TechnicianStrLength = 16;
     public const int TagStrLength = 16;

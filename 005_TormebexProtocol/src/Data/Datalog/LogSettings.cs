@@ -22,6 +22,7 @@ public class LogSettings
     public const int RequiredNumberOfBytes = IntervalLength + TripSetpointLength + TripResetLength +
         MaxSamplesLength + ModeLength + PressMeasurementLength + TempMeasurementLength +
         PressUnitLength + TempUnitLength + PaddingLength; // 24
+    public const int EncodedLength = RequiredNumberOfBytes;
 
     public const float DefaultMinimumIntervalInSeconds = 0.1f;
     public const float DefaultMaximumIntervalInSeconds = 99999.9f;

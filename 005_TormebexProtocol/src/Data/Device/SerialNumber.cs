@@ -12,6 +12,7 @@ namespace Tormebex.Protocol.Data.Device
         /// The required number of bytes for serial number.
         /// </summary>
         public const int RequiredNumberOfBytes = 8;
+        public const int EncodedLength = RequiredNumberOfBytes;
         /// <summary>
         /// The base year.
         /// </summary>

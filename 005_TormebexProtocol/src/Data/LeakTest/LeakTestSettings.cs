@@ -13,6 +13,7 @@ namespace Tormebex.Protocol.Data.LeakTest
         /// The required number of bytes of a leak test settings structure.
         /// </summary>
         public const int RequiredNumberOfBytes = 12;
+        public const int EncodedLength = RequiredNumberOfBytes;
         /// <summary>
         /// The maximum value of run time in seconds.
         /// </summary>

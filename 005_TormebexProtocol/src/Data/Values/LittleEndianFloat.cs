@@ -5,6 +5,7 @@ namespace Tormebex.Protocol.Data.Values
     internal static class LittleEndianFloat
     {
         public const int RequiredNumberOfBytes = 4;
+        public const int Length = RequiredNumberOfBytes;
 
         public static float FromBytes(byte[] bytes, int offset)
         {

@@ -5,6 +5,7 @@ namespace Tormebex.Protocol.Data.Values
     internal static class LittleEndianUint32
     {
         public const int RequiredNumberOfBytes = 4;
+        public const int Length = RequiredNumberOfBytes;
 
         public static UInt32 FromBytes(byte[] bytes, int offset)
         {

@@ -1,0 +1,9 @@
+namespace Tormebex.Protocol.Commands
+{
+    public interface ICommandRequest
+    {
+        CommandNumber CommandNumber { get; }
+
+        byte[] GetDataBytes();
+    }
+}
