@@ -83,12 +83,12 @@ namespace Tormebex.Core.Helpers
             {
                 if (!response.HasResponseError)
                 {
-                    parsedResponse.ParseFromDataBytes(response.Data);
+                    parsedResponse.ParseFromDataBytes(response.Data, 0);
                     return (parsedResponse, ResponseCode.Ok);
                 }
 
                 // An error flagged without a code is reported as CommunicationProblem.
-                ResponseCode responseCode = response.ResponseCode.HasValue ? response.ResponseCode.Value
+                ResponseCode responseCode = response.ResponseCode.HasValue ? (ResponseCode)response.ResponseCode.Value
                     : ResponseCode.CommunicationProblem;
                 _logger.LogError("Received response with error!\t" +
                     "Response code: {ResponseCode}\t" +

@@ -1,5 +1,5 @@
 using Tormebex.Protocol.Data.Device;
-using static Tormebex.Protocol.Data.Device.ModelInformation;
+using Tormebex.Protocol.Data.Device.ModelInformation;
 
 namespace Tormebex.Core.Stores
 {

@@ -42,10 +42,10 @@ namespace Tormebex.Wpf.Services
                     if (CurrentPageViewModel is not null && deactivate)
                         CurrentPageViewModel.IsActive = false;
 
-                    // The new page is activated before it becomes current, so observers of
-                    // CurrentPageViewModel see it already active.
-                    pageViewModel.IsActive = true;
+                    // The new page becomes current before it is activated, so a page that
+                    // navigates on to another page while it loads leaves from the right page.
                     CurrentPageViewModel = pageViewModel;
+                    pageViewModel.IsActive = true;
                 }
             }
             catch (Exception ex)

@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
 namespace Tormebex.Core.ViewModels.Pages;
 
 /// <summary>

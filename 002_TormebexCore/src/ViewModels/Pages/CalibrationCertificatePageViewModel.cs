@@ -1,4 +1,3 @@
-using Tormebex.Communication.Base;
 using Tormebex.Core.Services;
 using Tormebex.Core.ViewModels.Windows;
 using CommunityToolkit.Mvvm.Input;

@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Tormebex.Communication.Extensions;
 using Tormebex.Core.Helpers;
 using Tormebex.Core.Services;
 using Tormebex.Core.Stores;

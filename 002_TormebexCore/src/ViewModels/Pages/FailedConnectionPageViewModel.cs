@@ -1,4 +1,6 @@
 using System.CodeDom.Compiler;
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 
 using Tormebex.Core.Services;
 using Tormebex.Core.Stores;

@@ -61,7 +61,7 @@ public partial class TestConnectionPageViewModel : PageViewModel
 
         if (!isConnected)
         {
-            PageNavigation.NavigateTo(typeof(FailedConnectionPageViewModel), false);
+            PageNavigation.NavigateTo(typeof(FailedConnectionPageViewModel), true);
             return;
         }
 
@@ -73,7 +73,7 @@ public partial class TestConnectionPageViewModel : PageViewModel
         var response = await TryToReadDeviceInfo();
         if (response == null)
         {
-            PageNavigation.NavigateTo(typeof(FailedConnectionPageViewModel), false);
+            PageNavigation.NavigateTo(typeof(FailedConnectionPageViewModel), true);
             return;
         }
         
@@ -83,7 +83,7 @@ public partial class TestConnectionPageViewModel : PageViewModel
         var identificationResponse = TryToParseIdentificationResponse(response);
         if (identificationResponse == null)
         {
-            PageNavigation.NavigateTo(typeof(FailedConnectionPageViewModel), false);
+            PageNavigation.NavigateTo(typeof(FailedConnectionPageViewModel), true);
             return;
         }
 

@@ -50,7 +50,7 @@ public partial class UserSettingsPageViewModel : PageViewModel
                 OnPropertyChanged(nameof(UserLanguage));
                 // Passing through the update page reloads this page, presumably so its strings
                 // appear in the new language.
-                _navigationService.NavigateTo(typeof(UserSettingsUpdatePageViewModel), false);
+                _navigationService.NavigateTo(typeof(UserSettingsUpdatePageViewModel), true);
             }
         }
     }

@@ -19,7 +19,7 @@ public class UserSettingsUpdatePageViewModel : PageViewModel
     
     protected override Task PageLoaded()
     {
-        _navigationService.NavigateTo(typeof(UserSettingsPageViewModel), false);
+        _navigationService.NavigateTo(typeof(UserSettingsPageViewModel), true);
         return Task.CompletedTask;
     }
 }

@@ -2,6 +2,8 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Tormebex.Localization;
 using Tormebex.Protocol.Data;
 using Tormebex.Protocol.Data.Datalog;
+using Tormebex.Protocol.Data.Device;
+using Tormebex.Protocol.Data.Device.ModelInformation;
 using Tormebex.Protocol.Data.Units;
 using System.Collections;
 using System.ComponentModel;
@@ -54,6 +56,21 @@ namespace Tormebex.Core.ViewModels.Widgets
         private bool _isTripSetpointInvalid;
         [ObservableProperty, NotifyPropertyChangedFor(nameof(HasErrors))]
         private bool _isTripResetInvalid;
+
+        /// <summary>
+        /// Takes the interval limits from the model and the base unit and precision from the
+        /// device; without them, the defaults of LogSettings, UnitConverter and DataRounder apply.
+        /// </summary>
+        public LogSettingsWidgetViewModel(DeviceModelInformation? modelInfo, DeviceInformation? deviceInfo)
+        {
+            _propertyErrors = new Dictionary<string, List<string>>();
+            _minimumIntervalInSeconds = modelInfo?.LogInfo.MinimumMeasurementIntervalInSeconds ?? LogSettings.DefaultMinimumIntervalInSeconds;
+            _maximumIntervalInSeconds = modelInfo?.LogInfo.MaximumMeasurementIntervalInSeconds ?? LogSettings.DefaultMaximumIntervalInSeconds;
+            _pressureBaseUnit = deviceInfo?.PressureBaseUnit ?? UnitConverter.DefaultBasePressureUnit;
+            _pressureBaseUnitPrecision = deviceInfo?.PressureBaseUnitPrecision ?? DataRounder.FallbackPressurePrecision;
+            // Pressure is always logged, so None is not offered for it.
+            AllowedPressureMeasurements = Enum.GetValues<LogMeasurement>().Where(measurement => measurement != LogMeasurement.None).ToArray();
+        }
 
         /// <summary>
         /// Update all Parameters using a <seealso cref="LogSettings"/>
@@ -135,7 +152,7 @@ namespace Tormebex.Core.ViewModels.Widgets
         }
         #endregion INotifyDataErrorInfo
 
-        private void OnMeasurementIntervalInSecondsChanged(float? value)
+        partial void OnMeasurementIntervalInSecondsChanged(float? value)
         {
             ClearErrors(nameof(MeasurementIntervalInSeconds));
             if (value.HasValue)
@@ -168,7 +185,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnMaxNumberOfSamplesChanged(int? value)
+        partial void OnMaxNumberOfSamplesChanged(int? value)
         {
             ClearErrors(nameof(MaxNumberOfSamples));
             if (value.HasValue)
@@ -198,7 +215,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnModeChanged(LogMode? value)
+        partial void OnModeChanged(LogMode? value)
         {
             ClearErrors(nameof(Mode));
             if (!value.HasValue)
@@ -207,7 +224,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnTripSetpointChanged(float? value)
+        partial void OnTripSetpointChanged(float? value)
         {
             ClearErrors(nameof(TripSetpoint));
             if (value.HasValue)
@@ -220,7 +237,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnTripResetChanged(float? value)
+        partial void OnTripResetChanged(float? value)
         {
             ClearErrors(nameof(TripReset));
             if (value.HasValue)
@@ -233,7 +250,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnPressureMeasurementChanged(LogMeasurement? value)
+        partial void OnPressureMeasurementChanged(LogMeasurement? value)
         {
             ClearErrors(nameof(PressureMeasurement));
             if (!value.HasValue)
@@ -242,7 +259,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnPressureUnitChanged(PressureUnit? value)
+        partial void OnPressureUnitChanged(PressureUnit? value)
         {
             ClearErrors(nameof(PressureUnit));
             if (!value.HasValue)
@@ -255,7 +272,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnTemperatureMeasurementChanged(LogMeasurement? value)
+        partial void OnTemperatureMeasurementChanged(LogMeasurement? value)
         {
             ClearErrors(nameof(TemperatureMeasurement));
             if (!value.HasValue)
@@ -264,7 +281,7 @@ namespace Tormebex.Core.ViewModels.Widgets
             }
         }
 
-        private void OnTemperatureUnitChanged(TemperatureUnit? value)
+        partial void OnTemperatureUnitChanged(TemperatureUnit? value)
         {
             ClearErrors(nameof(TemperatureUnit));
             if (!value.HasValue)
