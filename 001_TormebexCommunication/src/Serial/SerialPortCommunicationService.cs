@@ -88,7 +88,9 @@ namespace Tormebex.Communication.Serial
                 _serialPort.PortName = portName;
                 _serialPort.Open();
             }
-            catch (UnauthorizedAccessException ex)
+            // On Unix a port that does not exist comes as UnauthorizedAccessException around an
+            // IOException; it falls through to InvalidServiceException below.
+            catch (UnauthorizedAccessException ex) when (ex.InnerException is not IOException)
             {
                 throw new UnauthorizedAccessException("Cannot access serial port service.", ex);
             }
