@@ -3,6 +3,7 @@ using Tormebex.Core.ViewModels.Windows;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Tormebex.Core.Helpers;
+using Tormebex.Core.Stores;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Tormebex.Protocol;
 using Tormebex.Protocol.Commands.Requests;
@@ -19,17 +20,20 @@ public partial class CalibrationCertificatePageViewModel : PageViewModel
     private readonly ILogger<CalibrationCertificatePageViewModel> _logger;
     private readonly IPageNavigationService<CommunicationWindowViewModel> _navigationService;
     private readonly CommunicationHelper _communicationHelper;
+    private readonly CommunicationStore _communicationStore;
 
     #endregion
 
     public CalibrationCertificatePageViewModel(
         ILogger<CalibrationCertificatePageViewModel> logger,
         IPageNavigationService<CommunicationWindowViewModel> navigationService,
-        CommunicationHelper communicationHelper)
+        CommunicationHelper communicationHelper,
+        CommunicationStore communicationStore)
     {
         _logger = logger;
         _navigationService = navigationService;
         _communicationHelper = communicationHelper;
+        _communicationStore = communicationStore;
     }
 
     #region Event handlers
@@ -82,7 +86,11 @@ public partial class CalibrationCertificatePageViewModel : PageViewModel
         // The fields are refreshed from the device's reply, not from the user's input, so after a
         // successful write the page shows what the device confirms it stored.
         var certificateInfo = await SendAndParseWriteCalibrationInfoCmd(inputtedInfo);
-        if (certificateInfo != null) UpdateCertificateInfo(certificateInfo);
+        if (certificateInfo != null)
+        {
+            UpdateCertificateInfo(certificateInfo);
+            _communicationStore.CalibrationInfo = certificateInfo;
+        }
 
         // The flag is cleared only on this path; an exception thrown above would leave it set.
         IsUpdatingCalibrationCertificateInfo = false;
