@@ -62,7 +62,8 @@ public partial class SimulatedDevice
                 return CertificateBytes();
             case CommandNumber.WriteCalibrationCertificateInfo:
                 var certificateDate = RtcDate.FromBytes(d, 48);
-                _ = certificateDate.ToDateTime() ?? throw Invalid;
+                // A null date (all zeros) means no date; an impossible date is refused.
+                _ = certificateDate.ToDateTime();
                 CalibrationCertificate = new CalibrationCertificateInformation
                 {
                     CertificateCode = Ascii(d, 0, CalibrationCertificateInformation.CertificateCodeStrLength),
