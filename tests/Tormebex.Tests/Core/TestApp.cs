@@ -166,10 +166,12 @@ public sealed class WindowManagerDouble : IWindowManager
 {
     public List<Type> Shown { get; } = new();
     public List<Type> Closed { get; } = new();
+    /// <summary>Every show and close, in order.</summary>
+    public List<(string Action, Type Window)> Calls { get; } = new();
 
-    public void ShowWindow(Type windowViewModelType) => Shown.Add(windowViewModelType);
+    public void ShowWindow(Type windowViewModelType) { Shown.Add(windowViewModelType); Calls.Add(("Show", windowViewModelType)); }
     public void HideWindow(Type windowViewModelType) { }
-    public void CloseWindow(Type windowViewModelType) => Closed.Add(windowViewModelType);
+    public void CloseWindow(Type windowViewModelType) { Closed.Add(windowViewModelType); Calls.Add(("Close", windowViewModelType)); }
 }
 
 /// <summary>

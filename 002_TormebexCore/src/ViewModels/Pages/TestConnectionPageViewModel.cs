@@ -120,7 +120,7 @@ public partial class TestConnectionPageViewModel : PageViewModel
                 UnauthorizedAccessException => ("Unauthorized access", LocalizationManager.Strings["TestConnection.ConnectFail.UnauthorizedAccess"]),
                 InvalidServiceException => ("Invalid service", LocalizationManager.Strings["TestConnection.ConnectFail.InvalidService"]),
                 ServiceUnavailableException => ("Service unavailable", LocalizationManager.Strings["TestConnection.ConnectFail.ServiceUnavailable"]),
-                _ => ("Unknown exception", LocalizationManager.Strings["TestConnection.ConnectFail.Exception"])
+                _ => ("Unknown exception", string.Format(LocalizationManager.Strings["TestConnection.ConnectFail.Exception"], ex.Message))
             };
             
             _logger.LogError("Failed to connect!\t{ExceptionReason}: {ExceptionMessage}\tServiceId: {CommServiceId}",
@@ -150,7 +150,7 @@ public partial class TestConnectionPageViewModel : PageViewModel
                 TimeoutException => ("Response timed out", LocalizationManager.Strings["TestConnection.CommandFailed.Timeout"]),
                 InvalidOperationException => ("Could not send command to device", LocalizationManager.Strings["TestConnection.CommandFailed.InvalidOperation"]),
                 ArgumentNullException => ("Invalid request", LocalizationManager.Strings["TestConnection.CommandFailed.ArgumentNull"]),
-                _ => ("Unknown exception", LocalizationManager.Strings["TestConnection.CommandFailed.Exception"])
+                _ => ("Unknown exception", string.Format(LocalizationManager.Strings["TestConnection.CommandFailed.Exception"], ex.Message))
             };
             
             _logger.LogError("Failed to receive response from device!\t{ExceptionReason}: {ExceptionMessage}\tServiceId: {CommServiceId}",
@@ -183,7 +183,7 @@ public partial class TestConnectionPageViewModel : PageViewModel
         {
             _logger.LogError("Failed to parse response!\tException: {ExceptionMessage}\tServiceId: {CommServiceId}",
                 ex.Message, _connectionStore.ServiceId as string ?? String.Empty);
-            _connectionStore.FailureMessage = LocalizationManager.Strings["TestConnection.ParseFailed.Exception"];
+            _connectionStore.FailureMessage = string.Format(LocalizationManager.Strings["TestConnection.ParseFailed.Exception"], ex.Message);
             Disconnect();
             return null;
         }
