@@ -95,7 +95,7 @@ public partial class App : Application
 
         // The identifier has to match the Identifier of a MaterialDesign DialogHost, or dialogs
         // have nowhere to open.
-        services.AddSingleton<IDialogManager<CommunicationWindowViewModel>>(provider => new DialogManager<CommunicationWindowViewModel>(dialogIdentifier: "RootDialog"));
+        services.AddSingleton<IDialogManager<CommunicationWindowViewModel>>(provider => new DialogManager<CommunicationWindowViewModel>(hostIdentifier: "RootDialog"));
         // As with windows, each page view model type handed to the locator must be registered.
         services.AddSingleton(provider => new PageViewModelLocator(viewModelType => (PageViewModel)provider.GetRequiredService(viewModelType)));
         services.AddSingleton<IPageNavigationService<SerialConnectionWindowViewModel>, PageNavigationService<SerialConnectionWindowViewModel>>();

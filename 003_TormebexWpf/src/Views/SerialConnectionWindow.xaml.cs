@@ -7,10 +7,7 @@ namespace Tormebex.Wpf.Views
     using System.Windows.Interop;
     using System.Windows.Media.Effects;
     using Tormebex.Communication;
-    using Tormebex.Core.Abstractions;
-    using Tormebex.Core.Communication;
     using Tormebex.Localization;
-    using Tormebex.Wpf.ViewModels;
 
     public partial class SerialConnectionWindow : Window
     {

@@ -5,8 +5,6 @@ namespace Tormebex.Wpf.Views
     using System.Windows.Media.Animation;
     using System.Windows.Media.Effects;
     using Tormebex.Communication;
-    using Tormebex.Core.Abstractions;
-    using Tormebex.Core.Communication;
 
     public partial class SetupConnectionPage : UserControl
     {

@@ -4,8 +4,6 @@ namespace Tormebex.Wpf.Views
     using System.Windows.Controls;
     using System.Windows.Media.Animation;
     using Tormebex.Communication;
-    using Tormebex.Core.Abstractions;
-    using Tormebex.Core.Communication;
 
     public partial class TestConnectionPage : UserControl
     {

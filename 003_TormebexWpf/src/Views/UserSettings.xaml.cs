@@ -2,7 +2,6 @@ namespace Tormebex.Wpf.Views
 {
     using System.Windows;
     using System.Windows.Controls;
-    using Tormebex.Core.Communication;
     using Tormebex.Wpf.Services;
     public partial class UserSettings : UserControl
     {

@@ -25,26 +25,22 @@ internal class CsvReportDeviceInformation
     [Name("LowerPressureRange")]
     public Single LowerPressureRange { get; set; }
 
-    /// <summary>
-    /// This shares index 3 with the lower range, so the position of the two range columns relative
-    /// to each other depends on how CsvHelper orders equal indexes.
-    /// </summary>
-    [Index(3)]
+    [Index(4)]
     [Name("UpperPressureRange")]
     public Single UpperPressureRange { get; set; }
 
-    [Index(4)]
+    [Index(5)]
     [Name("PressureRangeUnit")]
     public String PressureRangeUnit { get; set; } = String.Empty;
 
-    [Index(5)]
+    [Index(6)]
     [Name("CalibrationCertificateCode")]
     public String CertificateCode { get; set; } = String.Empty;
 
     /// <summary>
     /// Kept as text so a missing date is written as an empty field.
     /// </summary>
-    [Index(6)]
+    [Index(7)]
     [Name("CalibrationCertificateDate")]
     public String CertificateDate { get; set; } = String.Empty;
 }

@@ -31,15 +31,11 @@ internal class LeakTestLogCsvReportTestResult
     [Name("MaximumAcceptedLeakRate")]
     public float MaximumAcceptedLeakRate { get; set; }
 
-    /// <summary>
-    /// Shares index 5 with MaximumAcceptedLeakRate, so the column order of these two depends on how
-    /// CsvHelper breaks the tie.
-    /// </summary>
-    [Index(5)]
+    [Index(6)]
     [Name("LeakRateUnit")]
     public string LeakRateUnit { get; set; } = string.Empty;
 
-    [Index(6)]
+    [Index(7)]
     [Name("TestResult")]
     public string TestResult { get; set; } = string.Empty;
 }

@@ -245,7 +245,7 @@ internal class DatalogExcelReport : IDisposable {
             $"B{25 + offset}");
 
         ExcelReportHelper.WriteTableHeader(worksheet,
-            "DatalogReport.Text.MeasurementIntervalInSeconds",
+            "DatalogReport.Text.MeasurementInterval",
             $"A{26 + offset}");
 
         ExcelReportHelper.WriteTableCell(worksheet,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraCharts;
 
 namespace Tormebex.Wpf.Reports.Pdf

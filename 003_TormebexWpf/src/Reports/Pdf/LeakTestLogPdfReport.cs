@@ -2,7 +2,6 @@ using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using Tormebex.Wpf.Resources.Language;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,7 +15,6 @@ namespace Tormebex.Wpf.Reports.Pdf
     /// </summary>
     public partial class LeakTestLogPdfReport : DevExpress.XtraReports.UI.XtraReport
     {
-        private IContainer components;
         private TopMarginBand TopMargin;
         private XRLabel labelTopSoftwareName;
         private BottomMarginBand BottomMargin;

@@ -3,8 +3,6 @@ namespace Tormebex.Wpf.Views.Dialogs
     using System.Windows;
     using System.Windows.Controls;
     using Tormebex.Communication;
-    using Tormebex.Core.Abstractions;
-    using Tormebex.Core.Communication;
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Win32;
 

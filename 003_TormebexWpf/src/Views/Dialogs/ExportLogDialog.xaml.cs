@@ -2,7 +2,6 @@ namespace Tormebex.Wpf.Views.Dialogs
 {
     using System.Windows;
     using System.Windows.Controls;
-    using Tormebex.Core.Abstractions;
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Win32;
 
