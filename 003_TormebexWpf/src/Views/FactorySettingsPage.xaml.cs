@@ -17,5 +17,26 @@ namespace Tormebex.Wpf.Views
             // Initializes the constructor function instantiates a new object of type `FactorySettingsPage`.
             this.InitializeComponent();
         }
+
+        /// <summary>
+        /// Tells the sensor limits widget whether either limit box holds text its validation rule refused.
+        /// </summary>
+        private void SensorLimitsInputValidationError(System.Object sender, System.Windows.Controls.ValidationErrorEventArgs e)
+        {
+            var widget = (Core.ViewModels.Widgets.SensorLimitsWidgetViewModel)((System.Windows.FrameworkElement)sender).DataContext;
+            widget.IsLimitInvalid = InputValidation.HasRefusedInput(tbLowerSensorLimit) || InputValidation.HasRefusedInput(tbUpperSensorLimit);
+        }
+
+        /// <summary>
+        /// Tells the serial number widget which of its boxes hold text their validation rule refused.
+        /// </summary>
+        private void SerialNumberInputValidationError(System.Object sender, System.Windows.Controls.ValidationErrorEventArgs e)
+        {
+            var widget = (Core.ViewModels.Widgets.SerialNumberWidgetViewModel)((System.Windows.FrameworkElement)sender).DataContext;
+            widget.IsYearInvalid = InputValidation.HasRefusedInput(tbSerialYear);
+            widget.IsMonthInvalid = InputValidation.HasRefusedInput(tbSerialMonth);
+            widget.IsOrderInvalid = InputValidation.HasRefusedInput(tbSerialOrder);
+            widget.IsSequenceInvalid = InputValidation.HasRefusedInput(tbSerialSequence);
+        }
     }
 }

@@ -17,5 +17,16 @@ namespace Tormebex.Wpf.Views
             // Initializes the constructor function instantiates a new object of type `LeakTestRecipesPage`.
             this.InitializeComponent();
         }
+
+        /// <summary>
+        /// Tells the selected recipe's settings widget which of its number boxes hold text their validation rule refused.
+        /// </summary>
+        private void RecipeSettingsInputValidationError(System.Object sender, System.Windows.Controls.ValidationErrorEventArgs e)
+        {
+            var widget = (Core.ViewModels.Widgets.LeakTestSettingsWidgetViewModel)((System.Windows.FrameworkElement)sender).DataContext;
+            widget.IsRunTimeInSecondsInvalid = InputValidation.HasRefusedInput(tbRunTimeInSeconds);
+            widget.IsLeakRateResolutionDigitsInvalid = InputValidation.HasRefusedInput(tbLeakRateResolutionDigits);
+            widget.IsMaximumAcceptedLeakRateInvalid = InputValidation.HasRefusedInput(tbMaximumAcceptedLeakRate);
+        }
     }
 }

@@ -17,5 +17,16 @@ namespace Tormebex.Wpf.Views
             // Initializes the constructor function instantiates a new object of type `LeakTestSettingsPage`.
             this.InitializeComponent();
         }
+
+        /// <summary>
+        /// Tells the settings widget which of its number boxes hold text their validation rule refused.
+        /// </summary>
+        private void SettingsInputValidationError(System.Object sender, System.Windows.Controls.ValidationErrorEventArgs e)
+        {
+            var widget = (Core.ViewModels.Widgets.LeakTestSettingsWidgetViewModel)((System.Windows.FrameworkElement)sender).DataContext;
+            widget.IsRunTimeInSecondsInvalid = InputValidation.HasRefusedInput(tbRunTimeInSeconds);
+            widget.IsLeakRateResolutionDigitsInvalid = InputValidation.HasRefusedInput(tbLeakRateResolutionDigits);
+            widget.IsMaximumAcceptedLeakRateInvalid = InputValidation.HasRefusedInput(tbMaximumAcceptedLeakRate);
+        }
     }
 }
