@@ -71,13 +71,13 @@ namespace Tormebex.Core.Models.Reports
             LeakTestPoints[1] = new DatalogPoint(EndDate, EndPressure);
             // Pressures and pressure change use the test's pressure precision; the leak rates
             // below use LeakRatePrecision instead.
-            StartPressureCaption = StartPressure.ToString(ToStringHelper.PrecisionToFloatFormat(LeakTestPressureUnitPrecision));
-            EndPressureCaption = EndPressure.ToString(ToStringHelper.PrecisionToFloatFormat(LeakTestPressureUnitPrecision));
-            PressureChangeCaption = PressureChange.ToString(ToStringHelper.PrecisionToFloatFormat(LeakTestPressureUnitPrecision));
+            StartPressureCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(LeakTestPressureUnitPrecision), StartPressure);
+            EndPressureCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(LeakTestPressureUnitPrecision), EndPressure);
+            PressureChangeCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(LeakTestPressureUnitPrecision), PressureChange);
             // Both rates share LeakRatePrecision, so the average and the limit show the same
             // number of decimals.
-            AverageLeakRateCaption = AverageLeakRate.ToString(ToStringHelper.PrecisionToFloatFormat(LeakRatePrecision));
-            MaximumAcceptedLeakRateCaption = MaximumAcceptedLeakRate.ToString(ToStringHelper.PrecisionToFloatFormat(LeakRatePrecision));
+            AverageLeakRateCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(LeakRatePrecision), AverageLeakRate);
+            MaximumAcceptedLeakRateCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(LeakRatePrecision), MaximumAcceptedLeakRate);
             PressureUnitCaption = ToStringHelper.PressureUnitToCaption(PressureUnit);
             // The rate unit caption combines the test's pressure unit and time unit.
             LeakRateUnitCaption = ToStringHelper.PressureAndTimeUnitsToRateUnitCaption(PressureUnit, TimeUnit);

@@ -1,5 +1,6 @@
 using Tormebex.Core.Helpers;
 using Tormebex.Core.Services;
+using Tormebex.Core.Stores;
 using Tormebex.Core.ViewModels.Dialogs;
 using Tormebex.Core.ViewModels.Widgets;
 using Tormebex.Core.ViewModels.Windows;
@@ -35,6 +36,7 @@ public partial class LeakTestRecipesPageViewModel : PageViewModel
     public LeakTestRecipesPageViewModel(
         IDialogManager<CommunicationWindowViewModel> dialogManager,
         CommunicationHelper communicationHelper,
+        CommunicationStore communicationStore,
         UnselectLeakTestRecipeDialogViewModel unselectLeakTestRecipeDialogViewModel,
         ClearAllLeakTestRecipesDialogViewModel clearAllLeakTestRecipesDialogViewModel)
     {
@@ -45,14 +47,16 @@ public partial class LeakTestRecipesPageViewModel : PageViewModel
         
         // Create the collection view model.
         LeakTestRecipes = new ObservableCollection<LeakTestRecipeViewModel>();
-        // Four recipe slots are fixed; recipe numbers run 1 to 4 and slot index is number minus
-        // one, so recipe 3 lives at index 2.
-        for (var recipeNumber = 1; recipeNumber <= 4; recipeNumber++)
+        // One slot per recipe the connected model holds; recipe numbers run from 1 and slot index
+        // is number minus one, so recipe 3 lives at index 2.
+        var numberOfRecipes = communicationStore.ModelInfo?.LeakTestInfo.MaximumNumberOfRecipes
+            ?? LeakTestRecipe.DefaultMaximumNumberOfRecipes;
+        for (var recipeNumber = 1; recipeNumber <= numberOfRecipes; recipeNumber++)
         {
-            // Each slot starts with an empty recipe so the list shows four rows before the device
+            // Each slot starts with an empty recipe so the list shows every row before the device
             // answers.
             LeakTestRecipes.Add(new LeakTestRecipeViewModel(recipeNumber, new LeakTestRecipe(), communicationHelper));
-            // Every slot reports a selection change here, which rereads all four recipes because
+            // Every slot reports a selection change here, which rereads all the recipes because
             // selecting one can change the state of the others.
             LeakTestRecipes.ElementAt(recipeNumber - 1).SelectionChanged += OnSelectionChangedAsync;
         }
@@ -96,7 +100,7 @@ public partial class LeakTestRecipesPageViewModel : PageViewModel
     {
         // Recipes are read one at a time in order, so each request completes before the next is
         // sent over the link.
-        for (var recipeNumber = 1; recipeNumber <= 4; recipeNumber++)
+        for (var recipeNumber = 1; recipeNumber <= LeakTestRecipes.Count; recipeNumber++)
         {
             var recipe = await SendAndParseReadLeakTestRecipeCmd(recipeNumber);
             // A failed read leaves that slot showing its previous contents, and the loop goes on
@@ -118,7 +122,7 @@ public partial class LeakTestRecipesPageViewModel : PageViewModel
     /// <returns>the leak test recipe.</returns>
     private async Task<LeakTestRecipe?> SendAndParseReadLeakTestRecipeCmd(int recipeNumber)
     {
-        // The byte cast holds because recipe numbers here are only 1 to 4.
+        // The byte cast holds because recipe numbers here stay within the model's few slots.
         var receivedCommand = await _communicationHelper.TrySendAsync(
             new ReadLeakTestRecipeRequest((byte)recipeNumber));
         // A null result means nothing usable came back from the send; callers treat null from this

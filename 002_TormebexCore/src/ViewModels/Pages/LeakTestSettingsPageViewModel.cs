@@ -81,7 +81,7 @@ public partial class LeakTestSettingsPageViewModel : PageViewModel
         {
             // No test has been selected. Disable the setting controls.
             IsLeakTestRecipeSelected = false;
-            // Returning here leaves the previous tag in place.
+            SelectedLeakTestRecipeTag = string.Empty;
             return;
         }
         

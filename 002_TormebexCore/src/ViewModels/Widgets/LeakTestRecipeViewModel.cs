@@ -69,10 +69,10 @@ public partial class LeakTestRecipeViewModel : ObservableObject
         LeakTestSettings? settings = EditableSettings.GetCurrentTestSettings();
         if(settings is not  null)
         {
-            // Status is kept as it was; the write only changes settings, tag and note.
+            // An empty slot is written as saved; otherwise the status is kept as it was.
             LeakTestRecipe newRecipeData = new()
             {
-                Status = Status,
+                Status = Status is LeakTestRecipeStatus.Discarded ? LeakTestRecipeStatus.Saved : Status,
                 Settings = settings,
                 Tag = EditableTag,
                 Observation = EditableObservation,
