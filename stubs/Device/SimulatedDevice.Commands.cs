@@ -175,7 +175,9 @@ public partial class SimulatedDevice
                 var recipeIndex = Slot(d, Recipes.Length);
                 var recipe = LeakTestRecipe.FromBytes(d, 1);
                 Valid(recipe.Settings);
-                recipe.Status = d[0] == SelectedRecipeNumber ? LeakTestRecipeStatus.Selected : LeakTestRecipeStatus.Configured;
+                // The status written is kept (a blank one leaves the slot empty); only the selected slot is Selected.
+                recipe.Status = d[0] == SelectedRecipeNumber ? LeakTestRecipeStatus.Selected
+                    : recipe.Status == LeakTestRecipeStatus.Blank ? LeakTestRecipeStatus.Blank : LeakTestRecipeStatus.Configured;
                 Recipes[recipeIndex] = recipe;
                 if (d[0] == SelectedRecipeNumber)
                 {

@@ -21,7 +21,7 @@ public partial class SimulatedDevice
     private readonly Stopwatch _clockRunning = new();
 
     // Identity. The slot counts below come from the model information of Model and FirmwareVersion.
-    public DeviceModel Model { get; } = DeviceModel.DPI110;
+    public DeviceModel Model { get; }
     public SemanticVersion FirmwareVersion { get; set; } = new(1, 2, 3);
     public DeviceModelInformation ModelInformation { get; }
     public SerialNumber SerialNumber { get; set; }

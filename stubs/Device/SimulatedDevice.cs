@@ -8,6 +8,7 @@ using Tormebex.Communication;
 using Tormebex.Communication.Exceptions;
 using Tormebex.Protocol;
 using Tormebex.Protocol.Data.Datalog;
+using Tormebex.Protocol.Data.Device;
 using Tormebex.Protocol.Data.Device.ModelInformation;
 using Tormebex.Protocol.Data.LeakTest;
 
@@ -28,8 +29,16 @@ public partial class SimulatedDevice : ICommunicationService
     /// <summary>
     /// The port names the device answers on; with none given it answers on <see cref="DefaultPortName"/>.
     /// </summary>
-    public SimulatedDevice(params string[] portNames)
+    public SimulatedDevice(params string[] portNames) : this(DeviceModel.DPI110, portNames)
     {
+    }
+
+    /// <summary>
+    /// A device of the given model; its slot counts come from that model's information.
+    /// </summary>
+    public SimulatedDevice(DeviceModel model, params string[] portNames)
+    {
+        Model = model;
         PortNames = portNames.Length > 0 ? portNames.ToArray() : new[] { DefaultPortName };
         _parser.CommandParsed += OnRequestParsed;
         ModelInformation = DeviceModelInformation.Create(Model, FirmwareVersion);

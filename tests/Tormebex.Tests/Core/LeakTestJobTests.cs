@@ -3,6 +3,7 @@ using Tormebex.Core.ViewModels.Dialogs;
 using Tormebex.Core.ViewModels.Pages;
 using Tormebex.Core.ViewModels.Widgets;
 using Tormebex.Localization;
+using Tormebex.Protocol.Data.Device;
 using Tormebex.Protocol.Data.LeakTest;
 using Tormebex.Protocol.Data.Rtc;
 using Tormebex.Protocol.Data.Units;
@@ -16,9 +17,9 @@ namespace Tormebex.Tests.Core;
 /// </summary>
 public class LeakTestJobTests
 {
-    private static async Task<(SimulatedDevice, TestApp)> ConnectAsync()
+    private static async Task<(SimulatedDevice, TestApp)> ConnectAsync(DeviceModel model = DeviceModel.DPI110)
     {
-        var device = new SimulatedDevice();
+        var device = new SimulatedDevice(model);
         var app = new TestApp(device, new SimulatedDevicePortLister(device));
         await app.ConnectAsync(SimulatedDevice.DefaultPortName);
         return (device, app);
@@ -68,22 +69,23 @@ public class LeakTestJobTests
     [Fact]
     public async Task ListRecipesAndWriteOneIntoAnEmptySlot()
     {
-        var (device, app) = await ConnectAsync();
+        // This model holds 20 recipes.
+        var (device, app) = await ConnectAsync(DeviceModel.DPI110E2);
         using var _ = app;
 
         var page = await app.OpenPageAsync<LeakTestRecipesPageViewModel>(p => !p.IsLoadingLeakTestRecipes);
-        Assert.Equal(device.Recipes.Length, page.LeakTestRecipes.Count);
+        Assert.Equal(20, page.LeakTestRecipes.Count);
         Assert.Equal(("VALVE-A", LeakTestRecipeStatus.Selected), (page.LeakTestRecipes[0].Tag, page.LeakTestRecipes[0].Status));
         Assert.Equal((60, PressureUnit.bar, TimeUnit.minute, 3, 0.05f), Shown(page.LeakTestRecipes[0].EditableSettings));
 
-        var row = page.LeakTestRecipes[2];
+        var row = page.LeakTestRecipes[12];
         Assert.Equal(LeakTestRecipeStatus.Discarded, row.Status);
         Edit(row.EditableSettings, Settings(300, PressureUnit.psi, TimeUnit.second, 4, 0.002f));
         row.EditableTag = "PUMP-C";
         row.EditableObservation = "Return line";
         await row.WriteLeakTestRecipeCommand.ExecuteAsync(null);
 
-        var held = device.Recipes[2];
+        var held = device.Recipes[12];
         Assert.Equal((LeakTestRecipeStatus.Configured, "PUMP-C", "Return line"), (held.Status, held.Tag, held.Observation));
         Assert.Equal((300, PressureUnit.psi, TimeUnit.second, 4, 0.002f), Held(held.Settings));
         Assert.Equal((LeakTestRecipeStatus.Saved, "PUMP-C", "Return line"), (row.Status, row.Tag, row.Observation));
