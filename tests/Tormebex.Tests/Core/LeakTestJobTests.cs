@@ -1,4 +1,3 @@
-using Tormebex.Core.Stores;
 using Tormebex.Core.ViewModels.Dialogs;
 using Tormebex.Core.ViewModels.Pages;
 using Tormebex.Core.ViewModels.Widgets;
@@ -194,7 +193,7 @@ public class LeakTestJobTests
             Technician = "M. Costa", Tag = "TANK-9",
         };
         // The device info page keeps the certificate in the store; the reports carry it.
-        app.Get<CommunicationStore>().CalibrationInfo = device.CalibrationCertificate;
+        await app.OpenPageAsync<DeviceInfoPageViewModel>(p => !p.IsLoadingInfo);
         var dialog = app.Get<ExportLeakTestLogDialogViewModel>();
 
         var page = await app.OpenPageAsync<LeakTestLogsPageViewModel>(p => !p.IsLoadingLeakTestLogs);
