@@ -29,7 +29,8 @@ public static class ToStringHelper
     public const string DateTimeMsDefaultFormatString = "yyyy-MM-dd HH:mm:ss.fff";
 
     /// <summary>
-    /// Returns the localized numeric format for a number of decimal places. Negative precision is
+    /// Returns the localized composite format ("{0:0.00}", for string.Format, not float.ToString)
+    /// for a number of decimal places. Negative precision is
     /// clamped to 0 and anything above 8 falls back to the 8-digit entry, so no input throws.
     /// </summary>
     public static string PrecisionToFloatFormat(int precision)

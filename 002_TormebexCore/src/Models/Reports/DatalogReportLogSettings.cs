@@ -53,17 +53,17 @@ namespace Tormebex.Core.Models.Reports
             // The captions read the properties assigned above, so these lines must stay after
             // them.
             LogModeCaption = ToStringHelper.LogModeToCaption(LogMode);
-            // The format string comes from localization, and float.ToString(format) also follows
-            // the current culture's decimal separator.
-            MeasurementIntervalInSecondsCaption = MeasurementIntervalInSeconds.ToString(
-                LocalizationManager.Strings["DatalogReport.Format.MeasurementIntervalInSeconds"]);
+            // The localized text is a composite format ("{0} seconds"), filled in the current
+            // culture.
+            MeasurementIntervalInSecondsCaption = string.Format(
+                LocalizationManager.Strings["DatalogReport.Format.MeasurementIntervalInSeconds"], MeasurementIntervalInSeconds);
             PressureMeasurementCaption = ToStringHelper.LogMeasurementToCaption(PressureMeasurement);
             PressureUnitCaption = ToStringHelper.PressureUnitToCaption(PressureUnit);
             TemperatureMeasurementCaption = ToStringHelper.LogMeasurementToCaption(TemperatureMeasurement);
             TemperatureUnitCaption = ToStringHelper.TemperatureUnitToCaption(TemperatureUnit);
             // Formatted with the converted pressure precision, not the base-unit one.
-            TripSetpointCaption = TripSetpoint.ToString(ToStringHelper.PrecisionToFloatFormat(DatalogPressureUnitPrecision));
-            TripResetCaption = TripReset.ToString(ToStringHelper.PrecisionToFloatFormat(DatalogPressureUnitPrecision));
+            TripSetpointCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(DatalogPressureUnitPrecision), TripSetpoint);
+            TripResetCaption = string.Format(ToStringHelper.PrecisionToFloatFormat(DatalogPressureUnitPrecision), TripReset);
         }
     }
 }

@@ -54,10 +54,10 @@ namespace Tormebex.Core.Models.Reports
             CertificateLink = calibrationInfo.CertificateLink;
             CertificateDate = calibrationInfo.CertificateRtcDate.ToDateTime();
             // Both limits use the base-unit precision because they are stored in the base unit.
-            PressureLowerLimitInBaseUnitCaption = PressureLowerLimitInBaseUnit.ToString(
-                ToStringHelper.PrecisionToFloatFormat(PressureBaseUnitPrecision));
-            PressureUpperLimitInBaseUnitCaption = PressureUpperLimitInBaseUnit.ToString(
-                ToStringHelper.PrecisionToFloatFormat(PressureBaseUnitPrecision));
+            PressureLowerLimitInBaseUnitCaption = string.Format(
+                ToStringHelper.PrecisionToFloatFormat(PressureBaseUnitPrecision), PressureLowerLimitInBaseUnit);
+            PressureUpperLimitInBaseUnitCaption = string.Format(
+                ToStringHelper.PrecisionToFloatFormat(PressureBaseUnitPrecision), PressureUpperLimitInBaseUnit);
             PressureBaseUnitCaption = ToStringHelper.PressureUnitToCaption(PressureBaseUnit);
             PressureTypeCaption = ToStringHelper.PressureTypeToCaption(PressureType);
             // Built from the captions above, so it must stay last. The localized format takes {0}

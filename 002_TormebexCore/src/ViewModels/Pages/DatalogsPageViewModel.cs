@@ -97,10 +97,9 @@ public partial class DatalogsPageViewModel : PageViewModel
         LogHeader? logHeader = await SendAndParseReadLogHeaderCmd(logNumber);
         if (logHeader != null)
         {
-            // Assumes the list holds one entry per slot, in order, so log N sits at index N-1;
-            // LoadLogHeaders skips slots whose header fails to read, and after such a gap this
-            // index points at a different log or throws.
-            LogHeaders.ElementAt(logNumber - 1).Update(logNumber, logHeader);
+            // Found by its number: LoadLogHeaders skips slots whose header fails to read, so log N
+            // need not sit at index N-1.
+            LogHeaders.FirstOrDefault(row => row.LogNumber == logNumber)?.Update(logNumber, logHeader);
         }
 
         HasExportableLogs = GetExportableLogHeaders().Any();

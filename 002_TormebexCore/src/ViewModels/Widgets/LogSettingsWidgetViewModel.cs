@@ -20,6 +20,8 @@ namespace Tormebex.Core.ViewModels.Widgets
 
         private readonly float _minimumIntervalInSeconds;
         private readonly float _maximumIntervalInSeconds;
+        private readonly int _minimumNumberOfSamples;
+        private readonly int _maximumNumberOfSamples;
         private readonly PressureUnit _pressureBaseUnit;
         private readonly int _pressureBaseUnitPrecision;
 
@@ -58,14 +60,17 @@ namespace Tormebex.Core.ViewModels.Widgets
         private bool _isTripResetInvalid;
 
         /// <summary>
-        /// Takes the interval limits from the model and the base unit and precision from the
-        /// device; without them, the defaults of LogSettings, UnitConverter and DataRounder apply.
+        /// Takes the interval and sample-count limits from the model and the base unit and precision
+        /// from the device; without them, the defaults of LogSettings, UnitConverter and DataRounder
+        /// apply.
         /// </summary>
         public LogSettingsWidgetViewModel(DeviceModelInformation? modelInfo, DeviceInformation? deviceInfo)
         {
             _propertyErrors = new Dictionary<string, List<string>>();
             _minimumIntervalInSeconds = modelInfo?.LogInfo.MinimumMeasurementIntervalInSeconds ?? LogSettings.DefaultMinimumIntervalInSeconds;
             _maximumIntervalInSeconds = modelInfo?.LogInfo.MaximumMeasurementIntervalInSeconds ?? LogSettings.DefaultMaximumIntervalInSeconds;
+            _minimumNumberOfSamples = modelInfo?.LogInfo.MinimumNumberOfSamples ?? LogSettings.DefaultMinimumMaxNumberOfSamples;
+            _maximumNumberOfSamples = modelInfo?.LogInfo.MaximumNumberOfSamples ?? LogSettings.DefaultMaximumMaxNumberOfSamples;
             _pressureBaseUnit = deviceInfo?.PressureBaseUnit ?? UnitConverter.DefaultBasePressureUnit;
             _pressureBaseUnitPrecision = deviceInfo?.PressureBaseUnitPrecision ?? DataRounder.FallbackPressurePrecision;
             // Pressure is always logged, so None is not offered for it.
@@ -190,23 +195,23 @@ namespace Tormebex.Core.ViewModels.Widgets
             ClearErrors(nameof(MaxNumberOfSamples));
             if (value.HasValue)
             {
-                if (MaxNumberOfSamples < 1)
+                if (MaxNumberOfSamples < _minimumNumberOfSamples)
                 {
                     AddError(
                         nameof(MaxNumberOfSamples),
                         string.Format(
                             CultureInfo.InvariantCulture,
                             LocalizationManager.Strings["LogSettings.MaxNumberOfSamples.ValueLow.ErrorMessage"],
-                            1));
+                            _minimumNumberOfSamples));
                 }
-                if (MaxNumberOfSamples > 130380)
+                if (MaxNumberOfSamples > _maximumNumberOfSamples)
                 {
                     AddError(
                         nameof(MaxNumberOfSamples),
                         string.Format(
                             CultureInfo.InvariantCulture,
                             LocalizationManager.Strings["LogSettings.MaxNumberOfSamples.ValueHigh.ErrorMessage"],
-                            130380));
+                            _maximumNumberOfSamples));
                 }
             }
             else
