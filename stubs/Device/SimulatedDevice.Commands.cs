@@ -133,7 +133,7 @@ public partial class SimulatedDevice
                 settingsLog.Status |= LogStatus.SettingsPreConfigured;
                 return Join([d[0]], settingsLog.Settings.ToBytes());
             case CommandNumber.ReadLogHeader:
-                return Join([d[0]], Log(d).ToBytes());
+                return UnreadableLogs.Contains(d[0]) ? throw Invalid : Join([d[0]], Log(d).ToBytes());
             case CommandNumber.ReadLogData:
                 var dataLog = Log(d);
                 uint dataOffset = U32(d, 1), dataLength = U16(d, 5);
