@@ -213,7 +213,7 @@ public partial class SimulatedDevice
                 UnselectRecipe();
                 return [];
             case CommandNumber.ReadLeakTestLog:
-                return Join([d[0]], LeakTestLogs[Slot(d, LeakTestLogs.Length)].ToBytes());
+                return UnreadableLogs.Contains(d[0]) ? throw Invalid : Join([d[0]], LeakTestLogs[Slot(d, LeakTestLogs.Length)].ToBytes());
             case CommandNumber.ReadLeakTestLogTag:
                 return Join([d[0]], Ascii(LeakTestLogs[Slot(d, LeakTestLogs.Length)].Tag, LeakTestLog.TagStrLength));
             case CommandNumber.WriteLeakTestLogTag:

@@ -67,7 +67,7 @@ public partial class SimulatedDevice
     // starting at byte LogHeaders[N-1].MemoryOffsetRecords * 4.
     public LogSettings LoggerSettings { get; set; } = new();
     public LogHeader[] LogHeaders { get; }
-    /// <summary>Log numbers whose header the device fails to read, as from a damaged memory page.</summary>
+    /// <summary>Log numbers (data logs and leak-test logs) the device fails to read, as from a damaged memory page.</summary>
     public HashSet<int> UnreadableLogs { get; } = new();
     public byte[] LogMemory { get; }
     public int RecordCapacity => LogMemory.Length / LogHeader.NumberOfBytesPerRecord;

@@ -180,6 +180,22 @@ public class LeakTestJobTests
     }
 
     [Fact]
+    public async Task TagALeakTestLogAfterAnEarlierOneFailedToLoad()
+    {
+        var (device, app) = await ConnectAsync();
+        using var _ = app;
+        device.UnreadableLogs.Add(1);
+
+        var page = await app.OpenPageAsync<LeakTestLogsPageViewModel>(p => !p.IsLoadingLeakTestLogs);
+        page.SelectedLeakTestLog = page.LeakTestLogs[0];
+        page.SelectedLeakTestLog.EditableTag = "TANK-9";
+        await page.WriteLeakTestLogTechAndTagCommand.ExecuteAsync(null);
+
+        Assert.Equal((2, "TANK-9"), (page.LeakTestLogs[0].LogNumber, page.LeakTestLogs[0].Tag));
+        Assert.Equal("TANK-9", device.LeakTestLogs[1].Tag);
+    }
+
+    [Fact]
     public async Task ExportOneLeakTestLogAndAllFinishedOnes()
     {
         var (device, app) = await ConnectAsync();

@@ -137,10 +137,9 @@ public partial class LeakTestLogsPageViewModel : PageViewModel
 
 		if ( log is not null )
 		{
-			// Locates the entry by position, assuming log number n sits at index n - 1; this holds
-			// only if every earlier log loaded. A log that does not read back leaves the old entry
-			// unchanged.
-			LeakTestLogs.ElementAt(logNumber - 1).Update(logNumber, log);
+			// Found by its number: a log that failed to load is left out of the list, so log n need
+			// not sit at index n - 1. A log that does not read back leaves the old entry unchanged.
+			LeakTestLogs.FirstOrDefault(row => row.LogNumber == logNumber)?.Update(logNumber, log);
 		}
 
 		// Recomputed after the update because writing a technician or tag can change which logs
