@@ -51,7 +51,7 @@ namespace Tormebex.Core.Helpers
                     ArgumentNullException => ("Invalid request",
                         LocalizationManager.Strings["CommunicationHelper.CommandFailed.ArgumentNull"]),
                     _ => ("Unknown exception",
-                        LocalizationManager.Strings["CommunicationHelper.CommandFailed.Exception"])
+                        string.Format(LocalizationManager.Strings["CommunicationHelper.CommandFailed.Exception"], ex.Message))
                 };
 
                 _logger.LogError("Failed to receive response from device!\t" +
@@ -101,7 +101,7 @@ namespace Tormebex.Core.Helpers
                 // set FailureMessage.
                 _logger.LogError("Failed to parse response!\t" +
                     "Exception: {ExceptionMessage}\t", ex.Message);
-                _communicationStore.FailureMessage = LocalizationManager.Strings["CommunicationHelper.ParseFailed.Exception"];
+                _communicationStore.FailureMessage = string.Format(LocalizationManager.Strings["CommunicationHelper.ParseFailed.Exception"], ex.Message);
                 return (default, ResponseCode.CommunicationProblem);
             }
         }

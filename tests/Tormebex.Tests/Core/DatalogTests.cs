@@ -1,3 +1,4 @@
+using Tormebex.Localization;
 using System.Runtime.InteropServices;
 using Tormebex.Core.Models.Reports;
 using Tormebex.Core.ViewModels.Dialogs;
@@ -180,6 +181,13 @@ public class DatalogTests
         app.DatalogExport.Failure = new IOException("The disk is full.");
         await dialog.ExportExcelCommand.ExecuteAsync(null);
         Assert.Equal((false, true, "The disk is full."), (dialog.IsExportSucceeded, dialog.IsExportFailed, dialog.ExportFailureMessage));
+
+        // The log data cannot be read from a closed port: the load failure and its reason show.
+        device.Disconnect();
+        await dialog.ExportCsvCommand.ExecuteAsync(null);
+        Assert.True(dialog.IsExportFailed);
+        Assert.Equal(LocalizationManager.Strings["ExportLogDialog.LoadLogFailed.Title"] + Environment.NewLine
+            + LocalizationManager.Strings["CommunicationHelper.CommandFailed.InvalidOperation"], dialog.ExportFailureMessage);
     }
 
     [Fact]

@@ -60,7 +60,7 @@ public partial class ExportLogDialogViewModel : ExportDialogViewModel<DatalogRep
                 var loggedData = await ReadLoggedData(logNumber, header);
                 if (loggedData == null)
                 {
-                    ShowFailure(_communicationStore.FailureMessage);
+                    ShowFailure(LocalizationManager.Strings["ExportLogDialog.LoadLogFailed.Title"] + Environment.NewLine + _communicationStore.FailureMessage);
                     return null;
                 }
 
