@@ -417,7 +417,7 @@ internal class DatalogExcelReport : IDisposable {
         _report.Worksheets.ActiveWorksheet = worksheet;
 
         // The chart ranges assume the header row is 5 and the first value row is 6.
-        var lastRowIndex = 5 + _model.LogData.AggregateData.Timestamps.Length + 1;
+        var lastRowIndex = 5 + _model.LogData.AggregateData.Timestamps.Length;
 
         // Pressure chart
         var pressureChart = worksheet.Charts.Add(ChartType.ScatterLine);
