@@ -62,6 +62,20 @@ namespace Tormebex.Core.Helpers
         }
 
         /// <summary>
+        /// Sends the request and parses the reply; null when the send fails, the reply cannot be
+        /// parsed or the device answers with an error code.
+        /// </summary>
+        public async Task<TResponse?> TrySendAndParseAsync<TResponse>(ICommandRequest request)
+            where TResponse : class, ICommandResponse, new()
+        {
+            var responseCommand = await TrySendAsync(request);
+            if (responseCommand is null) return null;
+
+            var (response, responseCode) = TryParseResponse<TResponse>(responseCommand);
+            return responseCode == ResponseCode.Ok ? response : null;
+        }
+
+        /// <summary>
         /// Creates a fresh response instance; use the other overload to parse into an existing one.
         /// </summary>
         public (TResponse commandResponse, ResponseCode responseCode) TryParseResponse<TResponse>(Command response)

@@ -55,14 +55,14 @@ public partial class DeviceInfoPageViewModel : PageViewModel
         if (_communicationStore.DeviceInfo is { } deviceInfo) UpdateDeviceInfo(deviceInfo);
         ConnectedComPort = _communicationLink.CommunicationService.ServiceId as string ?? string.Empty;
 
-        if (await SendAndParseCmd<ReadBatteryInfoResponse>(new ReadBatteryInfoRequest()) is { } battery)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadBatteryInfoResponse>(new ReadBatteryInfoRequest()) is { } battery)
         {
             _communicationStore.BatteryInfo = battery.BatteryInfo;
             BatteryLevel = battery.BatteryInfo.Level;
             BatteryVoltage = battery.BatteryInfo.Voltage;
         }
 
-        if (await SendAndParseCmd<ReadCalibrationCertificateInfoResponse>(new ReadCalibrationCertificateInfoRequest()) is { } certificate)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadCalibrationCertificateInfoResponse>(new ReadCalibrationCertificateInfoRequest()) is { } certificate)
         {
             _communicationStore.CalibrationInfo = certificate.CertificateInfo;
             CertificateCode = certificate.CertificateInfo.CertificateCode;
@@ -83,19 +83,5 @@ public partial class DeviceInfoPageViewModel : PageViewModel
             string.Format(limitFormat, deviceInfo.PressureLowerLimitInBaseUnit),
             string.Format(limitFormat, deviceInfo.PressureUpperLimitInBaseUnit))
             + " " + ToStringHelper.PressureUnitToCaption(deviceInfo.PressureBaseUnit);
-    }
-
-    /// <summary>
-    /// Returns null when the send fails, the reply cannot be parsed or the device answers with an
-    /// error code.
-    /// </summary>
-    private async Task<TResponse?> SendAndParseCmd<TResponse>(ICommandRequest request)
-        where TResponse : class, ICommandResponse, new()
-    {
-        var responseCommand = await _communicationHelper.TrySendAsync(request);
-        if (responseCommand is null) return null;
-
-        var (response, responseCode) = _communicationHelper.TryParseResponse<TResponse>(responseCommand);
-        return responseCode == ResponseCode.Ok ? response : null;
     }
 }

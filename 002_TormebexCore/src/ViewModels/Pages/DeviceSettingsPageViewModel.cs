@@ -60,21 +60,21 @@ public partial class DeviceSettingsPageViewModel : PageViewModel
         IsLoadingDeviceSettings = true;
         await Task.Delay(LoadingDefaultDelayMs);
 
-        if (await SendAndParseCmd<ReadLockModeResponse>(new ReadLockModeRequest()) is { } lockMode)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadLockModeResponse>(new ReadLockModeRequest()) is { } lockMode)
             IsAppLockOn = lockMode.LockMode == AppLockMode.On;
-        if (await SendAndParseCmd<ReadAutoOffModeResponse>(new ReadAutoOffModeRequest()) is { } autoOff)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadAutoOffModeResponse>(new ReadAutoOffModeRequest()) is { } autoOff)
             AutoOffMode = autoOff.AutoOffMode;
-        if (await SendAndParseCmd<ReadBrightnessResponse>(new ReadBrightnessRequest()) is { } brightness)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadBrightnessResponse>(new ReadBrightnessRequest()) is { } brightness)
             Brightness = brightness.Brightness;
-        if (await SendAndParseCmd<ReadZeroProtectionModeResponse>(new ReadZeroProtectionModeRequest()) is { } zeroProtection)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadZeroProtectionModeResponse>(new ReadZeroProtectionModeRequest()) is { } zeroProtection)
             IsZeroProtectionOn = zeroProtection.ZeroProtectionMode == ZeroProtectionMode.On;
-        if (await SendAndParseCmd<ReadPressureUnitResponse>(new ReadPressureUnitRequest()) is { } pressureUnit)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadPressureUnitResponse>(new ReadPressureUnitRequest()) is { } pressureUnit)
             PressureUnit = pressureUnit.PressureUnit;
-        if (await SendAndParseCmd<ReadTemperatureUnitResponse>(new ReadTemperatureUnitRequest()) is { } temperatureUnit)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadTemperatureUnitResponse>(new ReadTemperatureUnitRequest()) is { } temperatureUnit)
             TemperatureUnit = temperatureUnit.TemperatureUnit;
-        if (await SendAndParseCmd<ReadClockDateResponse>(new ReadClockDateRequest()) is { } clockDate)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadClockDateResponse>(new ReadClockDateRequest()) is { } clockDate)
             ClockDate = clockDate.ClockDate.ToDateTime() ?? ClockDate;
-        if (await SendAndParseCmd<ReadClockTimeResponse>(new ReadClockTimeRequest()) is { } clockTime)
+        if (await _communicationHelper.TrySendAndParseAsync<ReadClockTimeResponse>(new ReadClockTimeRequest()) is { } clockTime)
             ClockTime = clockTime.ClockTime.ToDateTime();
 
         IsLoadingDeviceSettings = false;
@@ -90,13 +90,13 @@ public partial class DeviceSettingsPageViewModel : PageViewModel
         IsUpdatingOperationalSettings = true;
         await Task.Delay(LoadingDefaultDelayMs);
 
-        if (await SendAndParseCmd<WriteLockModeResponse>(new WriteLockModeRequest(IsAppLockOn ? AppLockMode.On : AppLockMode.Off)) is { } lockMode)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteLockModeResponse>(new WriteLockModeRequest(IsAppLockOn ? AppLockMode.On : AppLockMode.Off)) is { } lockMode)
             IsAppLockOn = lockMode.LockMode == AppLockMode.On;
-        if (await SendAndParseCmd<WriteAutoOffModeResponse>(new WriteAutoOffModeRequest(AutoOffMode)) is { } autoOff)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteAutoOffModeResponse>(new WriteAutoOffModeRequest(AutoOffMode)) is { } autoOff)
             AutoOffMode = autoOff.AutoOffMode;
-        if (await SendAndParseCmd<WriteBrightnessResponse>(new WriteBrightnessRequest(Brightness)) is { } brightness)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteBrightnessResponse>(new WriteBrightnessRequest(Brightness)) is { } brightness)
             Brightness = brightness.Brightness;
-        if (await SendAndParseCmd<WriteZeroProtectionModeResponse>(new WriteZeroProtectionModeRequest(IsZeroProtectionOn ? ZeroProtectionMode.On : ZeroProtectionMode.Off)) is { } zeroProtection)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteZeroProtectionModeResponse>(new WriteZeroProtectionModeRequest(IsZeroProtectionOn ? ZeroProtectionMode.On : ZeroProtectionMode.Off)) is { } zeroProtection)
             IsZeroProtectionOn = zeroProtection.ZeroProtectionMode == ZeroProtectionMode.On;
 
         IsUpdatingOperationalSettings = false;
@@ -108,9 +108,9 @@ public partial class DeviceSettingsPageViewModel : PageViewModel
         IsUpdatingUnitSettings = true;
         await Task.Delay(LoadingDefaultDelayMs);
 
-        if (await SendAndParseCmd<WritePressureUnitResponse>(new WritePressureUnitRequest(PressureUnit)) is { } pressureUnit)
+        if (await _communicationHelper.TrySendAndParseAsync<WritePressureUnitResponse>(new WritePressureUnitRequest(PressureUnit)) is { } pressureUnit)
             PressureUnit = pressureUnit.PressureUnit;
-        if (await SendAndParseCmd<WriteTemperatureUnitResponse>(new WriteTemperatureUnitRequest(TemperatureUnit)) is { } temperatureUnit)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteTemperatureUnitResponse>(new WriteTemperatureUnitRequest(TemperatureUnit)) is { } temperatureUnit)
             TemperatureUnit = temperatureUnit.TemperatureUnit;
 
         IsUpdatingUnitSettings = false;
@@ -134,25 +134,11 @@ public partial class DeviceSettingsPageViewModel : PageViewModel
         await Task.Delay(LoadingDefaultDelayMs);
 
         var clock = getClock();
-        if (await SendAndParseCmd<WriteClockDateResponse>(new WriteClockDateRequest(RtcDate.FromDateTime(clock))) is { } clockDate)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteClockDateResponse>(new WriteClockDateRequest(RtcDate.FromDateTime(clock))) is { } clockDate)
             ClockDate = clockDate.ClockDate.ToDateTime() ?? ClockDate;
-        if (await SendAndParseCmd<WriteClockTimeResponse>(new WriteClockTimeRequest(RtcTime.FromDateTime(clock))) is { } clockTime)
+        if (await _communicationHelper.TrySendAndParseAsync<WriteClockTimeResponse>(new WriteClockTimeRequest(RtcTime.FromDateTime(clock))) is { } clockTime)
             ClockTime = clockTime.ClockTime.ToDateTime();
 
         IsUpdatingClockSettings = false;
-    }
-
-    /// <summary>
-    /// Returns null when the send fails, the reply cannot be parsed or the device answers with an
-    /// error code.
-    /// </summary>
-    private async Task<TResponse?> SendAndParseCmd<TResponse>(ICommandRequest request)
-        where TResponse : class, ICommandResponse, new()
-    {
-        var responseCommand = await _communicationHelper.TrySendAsync(request);
-        if (responseCommand is null) return null;
-
-        var (response, responseCode) = _communicationHelper.TryParseResponse<TResponse>(responseCommand);
-        return responseCode == ResponseCode.Ok ? response : null;
     }
 }
