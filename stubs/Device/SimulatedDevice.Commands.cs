@@ -133,7 +133,7 @@ public partial class SimulatedDevice
                 settingsLog.Status |= LogStatus.SettingsPreConfigured;
                 return Join([d[0]], settingsLog.Settings.ToBytes());
             case CommandNumber.ReadLogHeader:
-                return Join([d[0]], Log(d).ToBytes());
+                return UnreadableLogs.Contains(d[0]) ? throw Invalid : Join([d[0]], Log(d).ToBytes());
             case CommandNumber.ReadLogData:
                 var dataLog = Log(d);
                 uint dataOffset = U32(d, 1), dataLength = U16(d, 5);
@@ -176,7 +176,9 @@ public partial class SimulatedDevice
                 var recipeIndex = Slot(d, Recipes.Length);
                 var recipe = LeakTestRecipe.FromBytes(d, 1);
                 Valid(recipe.Settings);
-                recipe.Status = d[0] == SelectedRecipeNumber ? LeakTestRecipeStatus.Selected : LeakTestRecipeStatus.Configured;
+                // The status written is kept (a blank one leaves the slot empty); only the selected slot is Selected.
+                recipe.Status = d[0] == SelectedRecipeNumber ? LeakTestRecipeStatus.Selected
+                    : recipe.Status == LeakTestRecipeStatus.Blank ? LeakTestRecipeStatus.Blank : LeakTestRecipeStatus.Configured;
                 Recipes[recipeIndex] = recipe;
                 if (d[0] == SelectedRecipeNumber)
                 {
@@ -211,7 +213,7 @@ public partial class SimulatedDevice
                 UnselectRecipe();
                 return [];
             case CommandNumber.ReadLeakTestLog:
-                return Join([d[0]], LeakTestLogs[Slot(d, LeakTestLogs.Length)].ToBytes());
+                return UnreadableLogs.Contains(d[0]) ? throw Invalid : Join([d[0]], LeakTestLogs[Slot(d, LeakTestLogs.Length)].ToBytes());
             case CommandNumber.ReadLeakTestLogTag:
                 return Join([d[0]], Ascii(LeakTestLogs[Slot(d, LeakTestLogs.Length)].Tag, LeakTestLog.TagStrLength));
             case CommandNumber.WriteLeakTestLogTag:

@@ -21,7 +21,7 @@ public partial class SimulatedDevice
     private readonly Stopwatch _clockRunning = new();
 
     // Identity. The slot counts below come from the model information of Model and FirmwareVersion.
-    public DeviceModel Model { get; } = DeviceModel.DPI110;
+    public DeviceModel Model { get; }
     public SemanticVersion FirmwareVersion { get; set; } = new(1, 2, 3);
     public DeviceModelInformation ModelInformation { get; }
     public SerialNumber SerialNumber { get; set; }
@@ -67,6 +67,8 @@ public partial class SimulatedDevice
     // starting at byte LogHeaders[N-1].MemoryOffsetRecords * 4.
     public LogSettings LoggerSettings { get; set; } = new();
     public LogHeader[] LogHeaders { get; }
+    /// <summary>Log numbers (data logs and leak-test logs) the device fails to read, as from a damaged memory page.</summary>
+    public HashSet<int> UnreadableLogs { get; } = new();
     public byte[] LogMemory { get; }
     public int RecordCapacity => LogMemory.Length / LogHeader.NumberOfBytesPerRecord;
 

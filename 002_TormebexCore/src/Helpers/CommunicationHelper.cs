@@ -51,7 +51,7 @@ namespace Tormebex.Core.Helpers
                     ArgumentNullException => ("Invalid request",
                         LocalizationManager.Strings["CommunicationHelper.CommandFailed.ArgumentNull"]),
                     _ => ("Unknown exception",
-                        LocalizationManager.Strings["CommunicationHelper.CommandFailed.Exception"])
+                        string.Format(LocalizationManager.Strings["CommunicationHelper.CommandFailed.Exception"], ex.Message))
                 };
 
                 _logger.LogError("Failed to receive response from device!\t" +
@@ -59,6 +59,20 @@ namespace Tormebex.Core.Helpers
                 _communicationStore.FailureMessage = exceptionMessage;
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Sends the request and parses the reply; null when the send fails, the reply cannot be
+        /// parsed or the device answers with an error code.
+        /// </summary>
+        public async Task<TResponse?> TrySendAndParseAsync<TResponse>(ICommandRequest request)
+            where TResponse : class, ICommandResponse, new()
+        {
+            var responseCommand = await TrySendAsync(request);
+            if (responseCommand is null) return null;
+
+            var (response, responseCode) = TryParseResponse<TResponse>(responseCommand);
+            return responseCode == ResponseCode.Ok ? response : null;
         }
 
         /// <summary>
@@ -101,7 +115,7 @@ namespace Tormebex.Core.Helpers
                 // set FailureMessage.
                 _logger.LogError("Failed to parse response!\t" +
                     "Exception: {ExceptionMessage}\t", ex.Message);
-                _communicationStore.FailureMessage = LocalizationManager.Strings["CommunicationHelper.ParseFailed.Exception"];
+                _communicationStore.FailureMessage = string.Format(LocalizationManager.Strings["CommunicationHelper.ParseFailed.Exception"], ex.Message);
                 return (default, ResponseCode.CommunicationProblem);
             }
         }
