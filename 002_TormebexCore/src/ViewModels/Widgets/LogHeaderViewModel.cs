@@ -39,6 +39,11 @@ public partial class LogHeaderViewModel : ObservableObject
 
     public string StatusCaption => ToStringHelper.LogStatusToCaption(Status);
 
+    /// <summary>
+    /// The settings the log was recorded with, for the selected log's settings view.
+    /// </summary>
+    public LogSettings Settings => _logHeader.Settings;
+
     public LogHeaderViewModel(int logNumber, LogHeader logHeader, CommunicationHelper communicationHelper,
         CommunicationStore communicationStore)
     {
@@ -54,6 +59,7 @@ public partial class LogHeaderViewModel : ObservableObject
     public void Update(int logNumber, LogHeader logHeader)
     {
         _logHeader = logHeader;
+        OnPropertyChanged(nameof(Settings));
 
         LogNumber = logNumber;
         Status = logHeader.Status;
