@@ -4,8 +4,6 @@ using Tormebex.Communication;
 using Tormebex.Core.Helpers;
 using Tormebex.Core.Stores;
 using Tormebex.Localization;
-using Tormebex.Protocol;
-using Tormebex.Protocol.Commands;
 using Tormebex.Protocol.Commands.Requests;
 using Tormebex.Protocol.Commands.Responses;
 using Tormebex.Protocol.Data.Device;

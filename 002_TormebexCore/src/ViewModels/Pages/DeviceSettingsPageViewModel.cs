@@ -2,8 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Tormebex.Core.Helpers;
-using Tormebex.Protocol;
-using Tormebex.Protocol.Commands;
 using Tormebex.Protocol.Commands.Requests;
 using Tormebex.Protocol.Commands.Responses;
 using Tormebex.Protocol.Data.Rtc;
