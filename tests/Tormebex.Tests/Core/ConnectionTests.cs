@@ -62,7 +62,10 @@ public class ConnectionTests
 
         failed.ReturnToConnectionSetupCommand.Execute(null);
         Assert.Same(setup, navigation.CurrentPageViewModel);
+        // No connection starts while the scan runs.
+        Assert.False(setup.ConnectDeviceCommand.CanExecute(null) || setup.ConnectPortCommand.CanExecute(null));
         await TestApp.WaitUntil(() => setup.IsRefreshDevicesButtonVisible);
+        Assert.True(setup.ConnectDeviceCommand.CanExecute(null));
         Assert.False(setup.NoDevicesFound);
         var found = Assert.Single(setup.IdentifiedDevices);
         Assert.Equal(new DeviceComPortConnection { ModelName = device.Model.ToModelString(), SerialNumber = "240517/04242", Port = SimulatedDevice.DefaultPortName }, found);

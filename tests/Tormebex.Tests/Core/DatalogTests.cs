@@ -143,7 +143,7 @@ public class DatalogTests
     }
 
     [Fact]
-    public async Task ExportLog_HandsTheServiceTheDevicesInformationSettingsAndPoints_AndShowsAnIOFailure()
+    public async Task ExportLog_HandsTheServiceTheDevicesInformationSettingsAndPoints_AndShowsTheFailures()
     {
         var (device, app) = await Connected();
         using var _ = app;
@@ -181,6 +181,10 @@ public class DatalogTests
         app.DatalogExport.Failure = new IOException("The disk is full.");
         await dialog.ExportExcelCommand.ExecuteAsync(null);
         Assert.Equal((false, true, "The disk is full."), (dialog.IsExportSucceeded, dialog.IsExportFailed, dialog.ExportFailureMessage));
+        // Any other exception shows its message too.
+        app.DatalogExport.Failure = new ArgumentException("The chart has no points.");
+        await dialog.ExportPdfCommand.ExecuteAsync(null);
+        Assert.Equal((true, "The chart has no points."), (dialog.IsExportFailed, dialog.ExportFailureMessage));
 
         // The log data cannot be read from a closed port: the load failure and its reason show.
         device.Disconnect();

@@ -120,9 +120,9 @@ public abstract partial class ExportDialogViewModel<TReport> : DialogViewModel
         {
             ShowFailure(string.Format(LocalizationManager.Strings[$"{_stringsPrefix}.ExportFailed.InvalidOperation"], ex.Message));
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            ShowFailure(LocalizationManager.Strings[$"{_stringsPrefix}.ExportFailed.Exception"]);
+            ShowFailure(string.Format(LocalizationManager.Strings[$"{_stringsPrefix}.ExportFailed.Exception"], ex.Message));
         }
         finally
         {

@@ -49,7 +49,9 @@ namespace Tormebex.Core.ViewModels.Pages
     [ObservableProperty]
     private bool _isRefreshDevicesButtonVisible;
 
+    // A connection starts only when no scan is running: a scan's failure path closes the port.
     [ObservableProperty]
+    [NotifyCanExecuteChangedFor(nameof(ConnectPortCommand), nameof(ConnectDeviceCommand))]
     private bool _isRefreshingDevices;
 
     [ObservableProperty]
@@ -103,7 +105,9 @@ namespace Tormebex.Core.ViewModels.Pages
       IsInAutomaticSetupMode = true;
     }
 
-    [RelayCommand]
+    private bool CanConnect() => !IsRefreshingDevices;
+
+    [RelayCommand(CanExecute = nameof(CanConnect))]
     private void ConnectPort()
     {
       if (!string.IsNullOrEmpty(SelectedPort))
@@ -152,7 +156,7 @@ namespace Tormebex.Core.ViewModels.Pages
     }
 
 
-    [RelayCommand]
+    [RelayCommand(CanExecute = nameof(CanConnect))]
     private void ConnectDevice()
     {
       if (SelectedDevice != null)
