@@ -17,17 +17,5 @@ namespace Tormebex.Wpf.Views
             // Initializes the constructor function instantiates a new object of type `LoggerSettingsPage`.
             this.InitializeComponent();
         }
-
-        /// <summary>
-        /// Tells the settings widget which of its number boxes hold text their validation rule refused.
-        /// </summary>
-        private void SettingsInputValidationError(System.Object sender, System.Windows.Controls.ValidationErrorEventArgs e)
-        {
-            var widget = (Core.ViewModels.Widgets.LogSettingsWidgetViewModel)((System.Windows.FrameworkElement)sender).DataContext;
-            widget.IsMeasurementIntervalInvalid = InputValidation.HasRefusedInput(tbMeasurementInterval);
-            widget.IsMaxNumberOfSamplesInvalid = InputValidation.HasRefusedInput(tbMaxNumberOfSamples);
-            widget.IsTripSetpointInvalid = InputValidation.HasRefusedInput(tbTripSetpoint);
-            widget.IsTripResetInvalid = InputValidation.HasRefusedInput(tbTripReset);
-        }
     }
 }

@@ -123,6 +123,28 @@ public class DatalogTests
     }
 
     [Fact]
+    public async Task WriteLogSettings_PreConfiguresABlankSlot_AndASlotHoldingDataKeepsItsSettings()
+    {
+        var (device, app) = await Connected();
+        using var _ = app;
+        var page = await app.OpenPageAsync<DatalogsPageViewModel>(p => !p.IsLoadingLogHeaders);
+
+        var blank = page.SelectedLogHeader = page.LogHeaders[3];
+        blank.SettingsWidget.MaxNumberOfSamples = 700;
+        blank.SettingsWidget.Mode = LogMode.TripLow;
+        await blank.WriteLogSettingsCommand.ExecuteAsync(null);
+        Assert.Equal((700, LogMode.TripLow), (device.LogHeaders[3].Settings.MaxNumberOfSamples, device.LogHeaders[3].Settings.Mode));
+        Assert.Equal((LogStatus.SettingsPreConfigured, 700, LogMode.TripLow), (blank.Status, blank.Settings.MaxNumberOfSamples, blank.Settings.Mode));
+
+        var full = page.SelectedLogHeader = page.LogHeaders[0];
+        var kept = full.Settings;
+        full.SettingsWidget.MaxNumberOfSamples = 700;
+        await full.WriteLogSettingsCommand.ExecuteAsync(null);
+        Assert.NotEqual(700, device.LogHeaders[0].Settings.MaxNumberOfSamples);
+        Assert.Equal((LogStatus.Finished, kept), (full.Status, full.Settings));
+    }
+
+    [Fact]
     public async Task ClearLogs_ClearsTheDeviceAfterYes_AndNoLeavesThem()
     {
         var (device, app) = await Connected();
