@@ -29,8 +29,8 @@ namespace Tormebex.Communication
         private readonly object _sendLock = new();
         private readonly CommandParser _commandParser = new();
         /// <summary>
-        /// Both events are auto-reset, so each successful WaitOne consumes the signal and a later
-        /// Transmit cannot reuse it.
+        /// Both events are auto-reset, so each successful WaitOne consumes the signal; Transmit
+        /// resets them before it writes, so a late reply's signal cannot satisfy a later exchange.
         /// </summary>
         private readonly AutoResetEvent _waitToDataLength = new(false);
         private readonly AutoResetEvent _waitToEndOfFrame = new(false);
@@ -119,9 +119,11 @@ namespace Tormebex.Communication
             // reply are shared by every caller.
             lock (_sendLock)
             {
-                // Clears any partial frame left by an earlier timed-out exchange before the new
-                // request is written.
+                // Clears any partial frame, and any signal of a late reply, left by an earlier
+                // timed-out exchange before the new request is written.
                 _commandParser.Reset();
+                _waitToDataLength.Reset();
+                _waitToEndOfFrame.Reset();
 
                 // Transmit the frame over serial.
                 var buffer = frame.ToByteArray();
@@ -130,8 +132,6 @@ namespace Tormebex.Communication
                 // Wait to receive command data length or timeout.
                 if (!_waitToDataLength.WaitOne(_timeoutToDataLength))
                 {
-                    // Nothing is reset on timeout, so a late reply may still signal the events and
-                    // satisfy the next exchange's wait.
                     throw new TimeoutException("Timeout before receiving data length.");
                 }
 

@@ -132,7 +132,13 @@ namespace Tormebex.Communication.Serial
         {
             try
             {
-                _serialPort.Read(buffer, offset, count);
+                // SerialPort.Read may return fewer bytes than asked for, so it is called until
+                // count bytes have been read.
+                int read = 0;
+                while (read < count)
+                {
+                    read += _serialPort.Read(buffer, offset + read, count - read);
+                }
             }
             catch (ArgumentNullException)
             {

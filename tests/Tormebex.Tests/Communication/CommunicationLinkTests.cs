@@ -57,6 +57,28 @@ public class CommunicationLinkTests
     }
 
     [Fact]
+    public void Send_AfterATimedOutExchange_WaitsForItsOwnReply_NotTheLateOne()
+    {
+        var device = new SimulatedDevice();
+        device.Connect(SimulatedDevice.DefaultPortName);
+        // Handlers run in the order they were added: the first holds back the first reply until
+        // its exchange has timed out, the last tells when the link has taken the late reply in.
+        using var holdFirstReply = new ManualResetEventSlim();
+        using var replyTaken = new SemaphoreSlim(0);
+        int replies = 0;
+        device.CommunicationDataReceived += (_, _) => { if (Interlocked.Increment(ref replies) == 1) holdFirstReply.Wait(); };
+        var link = new CommunicationLink(device, NullLogger<CommunicationLink>.Instance);
+        device.CommunicationDataReceived += (_, _) => replyTaken.Release();
+
+        Assert.Throws<TimeoutException>(() => link.Send(new ReadLogTagRequest(1)));
+        holdFirstReply.Set();
+        Assert.True(replyTaken.Wait(5000));
+
+        var reply = link.Send(new ReadLogTagRequest(2));
+        Assert.Equal(2, ReadLogTagResponse.FromDataBytes(reply.Data, 0).LogNumber);
+    }
+
+    [Fact]
     public async Task SendAsync_RecipeNumberOutOfRange_ComesBackWithResponseError()
     {
         var (device, link) = ConnectedLink();
