@@ -51,6 +51,9 @@ public partial class SimulatedDevice : ICommunicationService
 
     public IReadOnlyList<string> PortNames { get; }
 
+    /// <summary>How long opening the port takes, as with a slow USB-serial adapter.</summary>
+    public TimeSpan ConnectDelay { get; set; }
+
     public bool IsConnected => _openPort != null;
 
     public object ServiceId => _openPort ?? string.Empty;
@@ -63,6 +66,7 @@ public partial class SimulatedDevice : ICommunicationService
     public void Connect(object serviceId)
     {
         var portName = serviceId as string;
+        Thread.Sleep(ConnectDelay);
         lock (_portLock)
         {
             if (portName == null || !PortNames.Contains(portName))

@@ -63,8 +63,8 @@ public class CommunicationLinkTests
         device.Connect(SimulatedDevice.DefaultPortName);
         // Handlers run in the order they were added: the first holds back the first reply until
         // its exchange has timed out, the last tells when the link has taken the late reply in.
-        using var holdFirstReply = new ManualResetEventSlim();
-        using var replyTaken = new SemaphoreSlim(0);
+        var holdFirstReply = new ManualResetEventSlim();
+        var replyTaken = new SemaphoreSlim(0);
         int replies = 0;
         device.CommunicationDataReceived += (_, _) => { if (Interlocked.Increment(ref replies) == 1) holdFirstReply.Wait(); };
         var link = new CommunicationLink(device, NullLogger<CommunicationLink>.Instance);

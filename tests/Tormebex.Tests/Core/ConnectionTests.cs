@@ -37,6 +37,19 @@ public class ConnectionTests
         Assert.Equal(string.Empty, app.Get<ConnectionSetupStore>().ServiceId);
     }
 
+    // Each of the scan's three tries gives up after 1 s; the port opens after 1.2 s.
+    [Fact]
+    public async Task Scan_OfAPortSlowerToOpenThanTheTimeout_LeavesThePortClosed()
+    {
+        var device = new SimulatedDevice { ConnectDelay = TimeSpan.FromMilliseconds(1200) };
+        using var app = new TestApp(device, new PortListerDouble(SimulatedDevice.DefaultPortName));
+
+        var setup = (SetupConnectionPageViewModel)app.Get<SerialConnectionWindowViewModel>().NavigationService.CurrentPageViewModel!;
+        await TestApp.WaitUntil(() => setup.IsRefreshDevicesButtonVisible, 10000);
+
+        Assert.False(device.IsConnected);
+    }
+
     // The test connection page pauses 2 s per stage and the setup page 2 s plus 0.5 s per port
     // before its scan: this one walk (about 11 s) covers manual connect, the failed page, the
     // scan that finds the device, and the connection that succeeds after a failure.

@@ -112,6 +112,7 @@ public class FactorySettingsTests
     [Theory]
     [InlineData(nameof(SerialNumber.Year), 0, false)]
     [InlineData(nameof(SerialNumber.Year), 99, true)]
+    [InlineData(nameof(SerialNumber.Year), 300, false)]
     [InlineData(nameof(SerialNumber.Month), 12, true)]
     [InlineData(nameof(SerialNumber.Month), 13, false)]
     [InlineData(nameof(SerialNumber.Order), 1000, false)]

@@ -90,8 +90,8 @@ public partial class FactorySettingsPageViewModel : PageViewModel
 
     private void OnSensorLimitsWidgetChanged(object? sender, PropertyChangedEventArgs e)
     {
-        // CanWriteSensorLimits reads HasErrors, so the write button is re-evaluated only when that
-        // property changes. A change to IsLimitInvalid alone does not refresh it.
+        // CanWriteSensorLimits reads HasErrors and IsLimitInvalid; the widget raises HasErrors for
+        // every change of a limit or of IsLimitInvalid, so this refreshes the write button.
         if (e.PropertyName == "HasErrors")
         {
             WriteSensorLimitsCommand.NotifyCanExecuteChanged();
@@ -338,9 +338,12 @@ public partial class FactorySettingsPageViewModel : PageViewModel
         IsResettingMemory = true;
         await Task.Delay(LoadingDefaultDelayMs);
 
-        // The reply to a memory reset is neither parsed nor checked, and nothing is re-read
-        // afterwards, so the page keeps showing the values read before the reset.
-        await _communicationHelper.TrySendAsync(new ResetMemoryRequest(ResetLevel));
+        // Once the device acknowledges the reset, the settings are read again, so the page shows
+        // the values the reset left.
+        if (await _communicationHelper.TrySendAndParseAsync<ResetMemoryResponse>(new ResetMemoryRequest(ResetLevel)) is not null)
+        {
+            await ReadAllFactorySettings();
+        }
 
         IsResettingMemory = false;
     }

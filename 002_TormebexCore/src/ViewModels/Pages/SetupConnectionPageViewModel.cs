@@ -259,17 +259,20 @@ namespace Tormebex.Core.ViewModels.Pages
 
     private async Task<bool> TryToConnect(object serviceId)
     {
+      var connect = Task.Run(() => _communicationLink.CommunicationService.Connect(serviceId));
       try
       {
         // WaitAsync throws a TimeoutException after 1000 ms, but Connect keeps running on its pool
         // thread.
-        await Task.Run(() => _communicationLink.CommunicationService.Connect(serviceId)).WaitAsync(TimeSpan.FromMilliseconds(PortConnectionTimeoutMs));
+        await connect.WaitAsync(TimeSpan.FromMilliseconds(PortConnectionTimeoutMs));
         return true;
       }
       catch (Exception e)
       {
         _logger.LogInformation("Failed to connect!\t{ExceptionMessage}\tServiceId: {CommServiceId}", e.Message, (serviceId as string) ?? string.Empty);
-        // This drops any partial connection before the next attempt.
+        // A connect that outlived the timeout is let end first, so the disconnect below drops any
+        // connection it made before the next attempt.
+        await Task.WhenAny(connect);
         Disconnect();
         return false;
       }

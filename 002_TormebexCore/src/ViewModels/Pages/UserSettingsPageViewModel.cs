@@ -20,7 +20,7 @@ public partial class UserSettingsPageViewModel : PageViewModel
     [ObservableProperty] private string _companyName;
     [ObservableProperty] private string _departmentName;
     [ObservableProperty] private bool _isUpdatingUserReportSettings;
-    [ObservableProperty] private string _reportLogoPath;
+    [ObservableProperty, NotifyPropertyChangedFor(nameof(ReportLogoFileName))] private string _reportLogoPath;
 
     private const string LogoStorageSubDir = "ReportLogo";
     private const string LogoBaseFileName = "report_logo";
@@ -126,21 +126,24 @@ public partial class UserSettingsPageViewModel : PageViewModel
                 "Tormebex", LogoStorageSubDir);
             Directory.CreateDirectory(storageDir);
 
-            // Remove all existing logo files
-            foreach (var existing in Directory.GetFiles(storageDir, LogoBaseFileName + ".*"))
-                File.Delete(existing);
-
             var destPath = Path.Combine(storageDir, LogoBaseFileName + ext);
-            File.Copy(sourcePath, destPath, overwrite: true);
+            // The stored logo picked again is not copied onto itself.
+            if (!string.Equals(Path.GetFullPath(sourcePath), destPath, StringComparison.OrdinalIgnoreCase))
+                File.Copy(sourcePath, destPath, overwrite: true);
+
+            // Remove the other logo files, once the copy is in place
+            foreach (var existing in Directory.GetFiles(storageDir, LogoBaseFileName + ".*"))
+                if (!string.Equals(existing, destPath, StringComparison.OrdinalIgnoreCase)) File.Delete(existing);
 
             _userSettings.ReportLogoPath = destPath;
             ReportLogoPath = destPath;
         }
         catch (Exception ex)
         {
-            // On failure the stored path and ReportLogoPath keep their previous values, while the
-            // pending selection is still cleared by the caller.
+            // On failure the stored path keeps its previous value, and the page shows it again in
+            // place of the picked file; the pending selection is still cleared by the caller.
             _logger.LogError(ex, "Failed to copy report logo to storage.");
+            ReportLogoPath = _userSettings.ReportLogoPath ?? string.Empty;
         }
     }
 

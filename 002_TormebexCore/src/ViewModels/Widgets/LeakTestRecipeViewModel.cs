@@ -53,8 +53,8 @@ public partial class LeakTestRecipeViewModel : ObservableObject
 
     private void EditableSettingsPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        // Only HasErrors is forwarded; changes to HasNullData alone do not re-evaluate the write
-        // command.
+        // Only HasErrors is forwarded; the editor raises it for every field change, so changes to
+        // HasNullData re-evaluate the write command too.
         if(e.PropertyName is nameof(LeakTestSettingsWidgetViewModel.HasErrors))
         {
             WriteLeakTestRecipeCommand.NotifyCanExecuteChanged();

@@ -152,13 +152,13 @@ public partial class SerialNumberWidgetViewModel : ObservableObject, INotifyData
     /// </summary>
     public SerialNumber? GetCurrentSerialNumber()
     {
-        // Requires all four parts and no externally set invalid flag; entries in the property
-        // error dictionary are not consulted here.
+        // Requires all four parts, no externally set invalid flag and no range error recorded by
+        // the change handlers.
         if (Year.HasValue &&
             Month.HasValue &&
             Order.HasValue &&
             Sequence.HasValue &&
-            IsDataInvalid is false)
+            HasErrors is false)
         {
             // Within the ranges checked by the change handlers the casts lose nothing: 99 fits in
             // byte, 999 in ushort and 99999 in uint.
