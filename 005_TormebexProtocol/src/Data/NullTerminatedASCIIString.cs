@@ -33,7 +33,7 @@ namespace Tormebex.Protocol.Data
         }
 
         // https://stackoverflow.com/q/1415922/2603230
-        public static byte[] GetBytes(string str, int requiredLength = int.MaxValue)
+        public static byte[] GetBytes(string str, int requiredLength = MaxDataBytes)
         {
             // truncate at first null terminator
             str = str.Split('\0')[0];

@@ -92,6 +92,8 @@ public class DatalogTests
     {
         var (device, app) = await Connected();
         using var _ = app;
+        // Slot 8 as an erased memory page reads, every byte 0: no record per sample.
+        device.LogHeaders[7] = new LogHeader();
 
         var page = await app.OpenPageAsync<DatalogsPageViewModel>(p => !p.IsLoadingLogHeaders);
 

@@ -17,8 +17,9 @@ public class LogHeader
 
     public LogSettings Settings { get; set; } = new LogSettings();
 
-    // These values are computed, so they are not serialized.
-    public uint NumberOfSamples => NumberOfRecords / Settings.CalculateRecordsPerSample();
+    // These values are computed, so they are not serialized. Settings that take no record per
+    // sample, such as an erased slot's, hold no samples.
+    public uint NumberOfSamples => Settings.CalculateRecordsPerSample() == 0 ? 0 : NumberOfRecords / Settings.CalculateRecordsPerSample();
     public uint BytesPerSample => Settings.CalculateRecordsPerSample() * NumberOfBytesPerRecord;
     public uint MemoryUsedInBytes => NumberOfRecords * NumberOfBytesPerRecord;
 

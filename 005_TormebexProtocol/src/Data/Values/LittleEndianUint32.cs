@@ -22,10 +22,11 @@ namespace Tormebex.Protocol.Data.Values
                 throw new ArgumentException("Too few bytes.", nameof(bytes));
             }
 
-            // Reversing in place on big-endian hosts changes the caller's array, so a second read
-            // of the same bytes returns a different value.
+            // Big-endian hosts reverse a copy, so the caller's array is left as it was.
             if (!BitConverter.IsLittleEndian)
             {
+                bytes = bytes[offset..(offset + RequiredNumberOfBytes)];
+                offset = 0;
                 Array.Reverse(bytes, offset, RequiredNumberOfBytes);
             }
 
