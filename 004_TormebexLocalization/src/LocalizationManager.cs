@@ -11,7 +11,9 @@ namespace Tormebex.Localization
 
         private LocalizationManager()
         {
-            this.CurrentCulture = CultureInfo.CurrentCulture;
+            // The display language, not the formatting culture: SetCulture skips a culture equal
+            // to this one, so it must be the culture the strings are shown in.
+            this.CurrentCulture = CultureInfo.CurrentUICulture;
         }
 
         public CultureInfo CurrentCulture { get; private set; }

@@ -13,7 +13,8 @@ namespace Tormebex.Localization
 
         private LocalizationStrings()
         {
-            this.CurrentCulture = CultureInfo.CurrentCulture;
+            // Strings start in the display language, as LocalizationManager does.
+            this.CurrentCulture = CultureInfo.CurrentUICulture;
         }
 
         public event PropertyChangedEventHandler? PropertyChanged;
