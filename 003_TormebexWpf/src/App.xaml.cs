@@ -50,9 +50,9 @@ public partial class App : Application
     {
         int result = 0;
 
-        // Returns false when no process with this name is found or SetForegroundWindow reports
-        // failure.
-        Process[] pr = Process.GetProcessesByName(_info.ProcessName);
+        // Returns false when no other process with this name is found or SetForegroundWindow
+        // reports failure. This process is left out of the list, so the running copy is focused.
+        Process[] pr = Process.GetProcessesByName(_info.ProcessName).Where(p => p.Id != Environment.ProcessId).ToArray();
 
         if (pr.Length > 0 && pr[0] != null)
         {

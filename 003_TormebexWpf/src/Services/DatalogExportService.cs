@@ -48,7 +48,7 @@ namespace Tormebex.Wpf.Services
 
         public string ExportToPdf(DatalogReportModel reportModel)
         {
-            DatalogPdfReport datalogReport = new();
+            using DatalogPdfReport datalogReport = new();
             (datalogReport.DataSource as ObjectDataSource).DataSource = reportModel;
             datalogReport.ApplyLogoImage(_userSettings.ReportLogoPath);
             datalogReport.UpdatePressureMeasurementChartPrecision(reportModel.LogSettings.DatalogPressureUnitPrecision);

@@ -49,7 +49,7 @@ namespace Tormebex.Wpf.Services
 
         public string ExportToPdf(LeakTestLogReportModel reportModel)
         {
-            LeakTestLogPdfReport leakTestReport = new();
+            using LeakTestLogPdfReport leakTestReport = new();
             (leakTestReport.DataSource as ObjectDataSource).DataSource = reportModel;
             leakTestReport.ApplyLogoImage(_userSettings.ReportLogoPath);
             leakTestReport.UpdateLeakTestPressureChartPrecision(reportModel.TestInformation.LeakTestPressureUnitPrecision);
