@@ -106,7 +106,6 @@ public partial class UserSettingsPageViewModel : PageViewModel
 
             _pendingLogoSourcePath = null;
             OnPropertyChanged(nameof(ReportLogoPath));
-            OnPropertyChanged(nameof(ReportLogoFileName));
         }
 
         IsUpdatingUserReportSettings = false;

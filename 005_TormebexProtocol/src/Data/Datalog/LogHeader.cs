@@ -19,7 +19,7 @@ public class LogHeader
 
     // These values are computed, so they are not serialized. Settings that take no record per
     // sample, such as an erased slot's, hold no samples.
-    public uint NumberOfSamples => Settings.CalculateRecordsPerSample() == 0 ? 0 : NumberOfRecords / Settings.CalculateRecordsPerSample();
+    public uint NumberOfSamples => Settings.CalculateRecordsPerSample() is var recordsPerSample and > 0 ? NumberOfRecords / recordsPerSample : 0;
     public uint BytesPerSample => Settings.CalculateRecordsPerSample() * NumberOfBytesPerRecord;
     public uint MemoryUsedInBytes => NumberOfRecords * NumberOfBytesPerRecord;
 
