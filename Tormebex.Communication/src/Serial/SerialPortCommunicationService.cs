@@ -38,7 +38,7 @@ namespace Tormebex.Communication.Serial
         }
 
         /// <summary>
-        /// Calls the DataRecevied event for any subscribers.
+        /// Calls the CommunicationDataReceived event for any subscribers.
         /// </summary>
         /// <param name="sender">The SerialPort object that called this event. Should be _serialPort.</param>
         /// <param name="e">Contains information about the serial data received event.</param>
@@ -50,7 +50,7 @@ namespace Tormebex.Communication.Serial
         }
 
         /// <summary>
-        /// Calls the ErrorReceived event for any subscribers
+        /// Calls the CommunicationErrorReceived event for any subscribers
         /// </summary>
         /// <param name="sender">The SerialPort object that called this event. Should be _serialPort.</param>
         /// <param name="e">Contains information about the serial error received event.</param>
@@ -118,7 +118,7 @@ namespace Tormebex.Communication.Serial
             }
             catch (Exception ex)
             {
-                throw new InvalidServiceException($"Exception stopping serial port communication service!", ex);
+                throw new InvalidServiceException("Exception stopping serial port communication service!", ex);
             }
         }
 
