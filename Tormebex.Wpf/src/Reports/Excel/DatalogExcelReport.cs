@@ -417,7 +417,7 @@ internal class DatalogExcelReport : IDisposable {
         _report.Worksheets.ActiveWorksheet = worksheet;
 
         // The chart ranges assume the header row is 5 and the first value row is 6.
-        var lastRowIndex = 5 + _model.LogData.AggregateData.Timestamps.Length;
+        var lastRowIndex = ExcelReportHelper.DatalogMeasurementDataHeaderRow + _model.LogData.AggregateData.Timestamps.Length;
 
         // Pressure chart
         var pressureChart = worksheet.Charts.Add(ChartType.ScatterLine);
@@ -430,7 +430,7 @@ internal class DatalogExcelReport : IDisposable {
         pressureChart.PrimaryAxes[1].Title.SetValue(_model.LogSettings.PressureUnitCaption);
         // Shows the X axis as dates and times. IsSourceLinked = false makes this format apply
         // instead of the format of the timestamp cells.
-        pressureChart.PrimaryAxes[0].NumberFormat.FormatCode = "yy-MM-dd HH:mm:ss";
+        pressureChart.PrimaryAxes[0].NumberFormat.FormatCode = ExcelReportHelper.DefaultChartDateFormat;
         pressureChart.PrimaryAxes[0].NumberFormat.IsSourceLinked = false;
 
         pressureChart.Title.Visible = true;
@@ -438,20 +438,20 @@ internal class DatalogExcelReport : IDisposable {
 
         // The X range comes from currentColumn, which is still 'A', the column the timestamps were
         // written into.
-        var timestampRange = worksheet[$"{currentColumn}{6}:{currentColumn}{lastRowIndex}"];
+        var timestampRange = worksheet[$"{currentColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{currentColumn}{lastRowIndex}"];
 
         // End pressure series
         if (endTimestampColumn != endPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{endTimestampColumn}{5}"],
+            var series = pressureChart.Series.Add(worksheet[$"{endTimestampColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{endTimestampColumn}{6}:{endTimestampColumn}{lastRowIndex}"]);
+                worksheet[$"{endTimestampColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endTimestampColumn}{lastRowIndex}"]);
 
             // The marker symbol and colour pair with the quantity and are repeated in the
             // temperature chart: green circle for end, red square for maximum, yellow star for
             // mean, blue diamond for minimum. This keeps the legends of the two charts consistent.
             series.Marker.Symbol = MarkerStyle.Circle;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Green);
             series.Marker.Fill.SetSolidFill(Color.Green);
 
@@ -461,12 +461,12 @@ internal class DatalogExcelReport : IDisposable {
         // 'Maximum' pressure series
         if (endPressureColumn != maximumPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{endPressureColumn}{5}"],
+            var series = pressureChart.Series.Add(worksheet[$"{endPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{endPressureColumn}{6}:{endPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{endPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Square;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Red);
             series.Marker.Fill.SetSolidFill(Color.Red);
 
@@ -475,12 +475,12 @@ internal class DatalogExcelReport : IDisposable {
 
         if (maximumPressureColumn != meanPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{maximumPressureColumn}{5}"],
+            var series = pressureChart.Series.Add(worksheet[$"{maximumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{maximumPressureColumn}{6}:{maximumPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{maximumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{maximumPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Star;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Yellow);
             series.Marker.Fill.SetSolidFill(Color.Yellow);
 
@@ -489,12 +489,12 @@ internal class DatalogExcelReport : IDisposable {
 
         if (meanPressureColumn != minimumPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{meanPressureColumn}{5}"],
+            var series = pressureChart.Series.Add(worksheet[$"{meanPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{meanPressureColumn}{6}:{meanPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{meanPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{meanPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Diamond;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Blue);
             series.Marker.Fill.SetSolidFill(Color.Blue);
 
@@ -517,7 +517,7 @@ internal class DatalogExcelReport : IDisposable {
         temperatureChart.Style = ChartStyle.Color;
 
         temperatureChart.PrimaryAxes[1].Title.SetValue(_model.LogSettings.TemperatureUnitCaption);
-        temperatureChart.PrimaryAxes[0].NumberFormat.FormatCode = "yy-MM-dd HH:mm:ss";
+        temperatureChart.PrimaryAxes[0].NumberFormat.FormatCode = ExcelReportHelper.DefaultChartDateFormat;
         temperatureChart.PrimaryAxes[0].NumberFormat.IsSourceLinked = false;
 
         temperatureChart.Title.Visible = true;
@@ -526,12 +526,12 @@ internal class DatalogExcelReport : IDisposable {
         // End temperature series
         if (minimumPressureColumn != endTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{minimumPressureColumn}{5}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{minimumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{minimumPressureColumn}{6}:{minimumPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{minimumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{minimumPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Circle;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Green);
             series.Marker.Fill.SetSolidFill(Color.Green);
 
@@ -541,12 +541,12 @@ internal class DatalogExcelReport : IDisposable {
         // 'Maximum' temperature series
         if (endTemperatureColumn != maximumTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{endTemperatureColumn}{5}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{endTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{endTemperatureColumn}{6}:{endTemperatureColumn}{lastRowIndex}"]);
+                worksheet[$"{endTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Square;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Red);
             series.Marker.Fill.SetSolidFill(Color.Red);
 
@@ -555,12 +555,12 @@ internal class DatalogExcelReport : IDisposable {
 
         if (maximumTemperatureColumn != meanTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{maximumTemperatureColumn}{5}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{maximumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{maximumTemperatureColumn}{6}:{maximumTemperatureColumn}{lastRowIndex}"]);
+                worksheet[$"{maximumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{maximumTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Star;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Yellow);
             series.Marker.Fill.SetSolidFill(Color.Yellow);
 
@@ -569,12 +569,12 @@ internal class DatalogExcelReport : IDisposable {
 
         if (meanTemperatureColumn != minimumTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{meanTemperatureColumn}{5}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{meanTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{meanTemperatureColumn}{6}:{meanTemperatureColumn}{lastRowIndex}"]);
+                worksheet[$"{meanTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{meanTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Diamond;
-            series.Marker.Size = 3;
+            series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
             series.Marker.Outline.SetSolidFill(Color.Blue);
             series.Marker.Fill.SetSolidFill(Color.Blue);
 
