@@ -138,20 +138,16 @@ internal class DatalogExcelReport : IDisposable {
             "DatalogReport.Text.FirmwareVersion",
             $"A{11 + offset}");
 
-        var firmwareVersion = _model.DeviceInformation.FirmwareVersion.ToString();
-
         ExcelReportHelper.WriteTableCell(worksheet,
-            firmwareVersion,
+            _model.DeviceInformation.FirmwareVersion.ToString(),
             $"B{11 + offset}");
 
         ExcelReportHelper.WriteTableHeader(worksheet,
             "DatalogReport.Text.PressureRange",
             $"A{12 + offset}");
 
-        var pressureRange = _model.DeviceInformation.PressureRangeCaption;
-
         ExcelReportHelper.WriteTableCell(worksheet,
-            pressureRange,
+            _model.DeviceInformation.PressureRangeCaption,
             $"B{12 + offset}");
 
         ExcelReportHelper.WriteTableHeader(worksheet,
@@ -253,10 +249,8 @@ internal class DatalogExcelReport : IDisposable {
             $"B{26 + offset}");
 
         // The unit goes in column C next to the number, so column B keeps a plain numeric value.
-        var measurementIntervalSecondsUnitCaption = LocalizationManager.Strings["LogSettings.MeasurementInterval.Unit.Caption"];
-
         ExcelReportHelper.WriteTableCell(worksheet,
-            measurementIntervalSecondsUnitCaption,
+            LocalizationManager.Strings["LogSettings.MeasurementInterval.Unit.Caption"],
             $"C{26 + offset}");
 
         ExcelReportHelper.WriteTableHeader(worksheet,

@@ -83,12 +83,10 @@ namespace Tormebex.Wpf.Reports.Excel
             ExcelReportHelper.WriteTableCell(reportSheet, _model.DeviceInformation.SerialNumber, $"B{10+yOffSet}");
 
             ExcelReportHelper.WriteTableHeader(reportSheet, "LeakTestReport.Text.FirmwareVersion", $"A{11+yOffSet}");
-            var firmwareString = _model.DeviceInformation.FirmwareVersion.ToString();
-            ExcelReportHelper.WriteTableCell(reportSheet, firmwareString, $"B{11+yOffSet}");
+            ExcelReportHelper.WriteTableCell(reportSheet, _model.DeviceInformation.FirmwareVersion.ToString(), $"B{11+yOffSet}");
 
             ExcelReportHelper.WriteTableHeader(reportSheet, "LeakTestReport.Text.PressureRange", $"A{12+yOffSet}");
-            var pressureRange = _model.DeviceInformation.PressureRangeCaption;
-            ExcelReportHelper.WriteTableCell(reportSheet, pressureRange, $"B{12+yOffSet}");
+            ExcelReportHelper.WriteTableCell(reportSheet, _model.DeviceInformation.PressureRangeCaption, $"B{12+yOffSet}");
 
             ExcelReportHelper.WriteTableHeader(reportSheet, "DatalogReport.Text.CertificateCode", $"A{13+yOffSet}");
             ExcelReportHelper.WriteTableCell(reportSheet, _model.DeviceInformation.CertificateCode, $"B{13+yOffSet}");
@@ -184,8 +182,7 @@ namespace Tormebex.Wpf.Reports.Excel
             // two points.
             chart.Views[0].DataLabels.ShowValue = true;
 
-            var chartCellRange = pressureDataCells;
-            var series = chart.Series.Add(timeStampsCellRange, chartCellRange);
+            var series = chart.Series.Add(timeStampsCellRange, pressureDataCells);
 
             series.Marker.Symbol = DevExpress.Spreadsheet.Charts.MarkerStyle.Circle;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
