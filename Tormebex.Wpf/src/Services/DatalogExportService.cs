@@ -161,7 +161,7 @@ namespace Tormebex.Wpf.Services
             pdfOptions.DocumentOptions.Author = LocalizationManager.Strings["App.Title"];
             pdfOptions.DocumentOptions.Keywords = "Datalogger, Report, PDF";
             // The Producer field is filled with the Windows account name of whoever exported.
-            pdfOptions.DocumentOptions.Producer = Environment.UserName.ToString();
+            pdfOptions.DocumentOptions.Producer = Environment.UserName;
             pdfOptions.DocumentOptions.Subject = LocalizationManager.Strings["DatalogReport.Pdf.Subject"];
             pdfOptions.DocumentOptions.Title = LocalizationManager.Strings["DatalogReport.Pdf.Title"];
         }

@@ -159,7 +159,7 @@ namespace Tormebex.Wpf.Services
             pdfOptions.DocumentOptions.Author = LocalizationManager.Strings["App.Title"];
             pdfOptions.DocumentOptions.Keywords = "Leak Test, Report, PDF";
             // Producer is set to the exporting Windows account name.
-            pdfOptions.DocumentOptions.Producer = Environment.UserName.ToString();
+            pdfOptions.DocumentOptions.Producer = Environment.UserName;
             pdfOptions.DocumentOptions.Subject = LocalizationManager.Strings["LeakTestLogReport.Pdf.Subject"];
             pdfOptions.DocumentOptions.Title = LocalizationManager.Strings["LeakTestLogReport.Pdf.Title"];
         }
