@@ -353,57 +353,57 @@ internal class DatalogExcelReport : IDisposable {
 
         // The timestamp column starts in A. Its cells are the shared X values for every series in
         // both charts.
-        var endTimestampColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
+        var endPressureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             currentColumn,
             "DatalogReport.Text.Timestamp",
             _model.LogData.AggregateData.Timestamps);
 
-        var endPressureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
-            worksheet,
-            endTimestampColumn,
-            "DatalogReport.Text.EndPressure",
-            _model.LogData.AggregateData.PressureLogs.EndValue);
-
         var maximumPressureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             endPressureColumn,
-            "DatalogReport.Text.MaximumPressure",
-            _model.LogData.AggregateData.PressureLogs.Maximum);
+            "DatalogReport.Text.EndPressure",
+            _model.LogData.AggregateData.PressureLogs.EndValue);
 
         var meanPressureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             maximumPressureColumn,
-            "DatalogReport.Text.MeanPressure",
-            _model.LogData.AggregateData.PressureLogs.Mean);
+            "DatalogReport.Text.MaximumPressure",
+            _model.LogData.AggregateData.PressureLogs.Maximum);
 
         var minimumPressureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             meanPressureColumn,
-            "DatalogReport.Text.MinimumPressure",
-            _model.LogData.AggregateData.PressureLogs.Minimum);
+            "DatalogReport.Text.MeanPressure",
+            _model.LogData.AggregateData.PressureLogs.Mean);
 
         var endTemperatureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             minimumPressureColumn,
-            "DatalogReport.Text.EndTemperature",
-            _model.LogData.AggregateData.TemperatureLogs.EndValue);
+            "DatalogReport.Text.MinimumPressure",
+            _model.LogData.AggregateData.PressureLogs.Minimum);
 
         var maximumTemperatureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             endTemperatureColumn,
-            "DatalogReport.Text.MaximumTemperature",
-            _model.LogData.AggregateData.TemperatureLogs.Maximum);
+            "DatalogReport.Text.EndTemperature",
+            _model.LogData.AggregateData.TemperatureLogs.EndValue);
 
         var meanTemperatureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             maximumTemperatureColumn,
-            "DatalogReport.Text.MeanTemperature",
-            _model.LogData.AggregateData.TemperatureLogs.Mean);
+            "DatalogReport.Text.MaximumTemperature",
+            _model.LogData.AggregateData.TemperatureLogs.Maximum);
 
         var minimumTemperatureColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
             worksheet,
             meanTemperatureColumn,
+            "DatalogReport.Text.MeanTemperature",
+            _model.LogData.AggregateData.TemperatureLogs.Mean);
+
+        var nextFreeColumn = ExcelReportHelper.WriteMeasurementsTableColumn(
+            worksheet,
+            minimumTemperatureColumn,
             "DatalogReport.Text.MinimumTemperature",
             _model.LogData.AggregateData.TemperatureLogs.Minimum);
 
@@ -435,11 +435,11 @@ internal class DatalogExcelReport : IDisposable {
         var timestampRange = worksheet[$"{currentColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{currentColumn}{lastRowIndex}"];
 
         // End pressure series
-        if (endTimestampColumn != endPressureColumn) {
+        if (endPressureColumn != maximumPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{endTimestampColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = pressureChart.Series.Add(worksheet[$"{endPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{endTimestampColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endTimestampColumn}{lastRowIndex}"]);
+                worksheet[$"{endPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endPressureColumn}{lastRowIndex}"]);
 
             // The marker symbol and colour pair with the quantity and are repeated in the
             // temperature chart: green circle for end, red square for maximum, yellow star for
@@ -453,11 +453,11 @@ internal class DatalogExcelReport : IDisposable {
         }
 
         // 'Maximum' pressure series
-        if (endPressureColumn != maximumPressureColumn) {
+        if (maximumPressureColumn != meanPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{endPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = pressureChart.Series.Add(worksheet[$"{maximumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{endPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{maximumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{maximumPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Square;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
@@ -467,11 +467,11 @@ internal class DatalogExcelReport : IDisposable {
             series.Fill.SetSolidFill(Color.Red);
         }
 
-        if (maximumPressureColumn != meanPressureColumn) {
+        if (meanPressureColumn != minimumPressureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{maximumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = pressureChart.Series.Add(worksheet[$"{meanPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{maximumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{maximumPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{meanPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{meanPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Star;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
@@ -481,11 +481,11 @@ internal class DatalogExcelReport : IDisposable {
             series.Fill.SetSolidFill(Color.Yellow);
         }
 
-        if (meanPressureColumn != minimumPressureColumn) {
+        if (minimumPressureColumn != endTemperatureColumn) {
 
-            var series = pressureChart.Series.Add(worksheet[$"{meanPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = pressureChart.Series.Add(worksheet[$"{minimumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{meanPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{meanPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{minimumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{minimumPressureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Diamond;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
@@ -497,7 +497,7 @@ internal class DatalogExcelReport : IDisposable {
 
         // If no temperature column moved the column on, the temperature chart is not created at
         // all, instead of being left empty.
-        if (minimumPressureColumn == minimumTemperatureColumn) {
+        if (endTemperatureColumn == nextFreeColumn) {
             return;
         }
 
@@ -518,11 +518,11 @@ internal class DatalogExcelReport : IDisposable {
         temperatureChart.Title.SetValue(LocalizationManager.Strings["DatalogReport.Text.TemperatureMeasurements"]);
 
         // End temperature series
-        if (minimumPressureColumn != endTemperatureColumn) {
+        if (endTemperatureColumn != maximumTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{minimumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{endTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{minimumPressureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{minimumPressureColumn}{lastRowIndex}"]);
+                worksheet[$"{endTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Circle;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
@@ -533,11 +533,11 @@ internal class DatalogExcelReport : IDisposable {
         }
 
         // 'Maximum' temperature series
-        if (endTemperatureColumn != maximumTemperatureColumn) {
+        if (maximumTemperatureColumn != meanTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{endTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{maximumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{endTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{endTemperatureColumn}{lastRowIndex}"]);
+                worksheet[$"{maximumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{maximumTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Square;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
@@ -547,11 +547,11 @@ internal class DatalogExcelReport : IDisposable {
             series.Fill.SetSolidFill(Color.Red);
         }
 
-        if (maximumTemperatureColumn != meanTemperatureColumn) {
+        if (meanTemperatureColumn != minimumTemperatureColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{maximumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{meanTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{maximumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{maximumTemperatureColumn}{lastRowIndex}"]);
+                worksheet[$"{meanTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{meanTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Star;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
@@ -561,11 +561,11 @@ internal class DatalogExcelReport : IDisposable {
             series.Fill.SetSolidFill(Color.Yellow);
         }
 
-        if (meanTemperatureColumn != minimumTemperatureColumn) {
+        if (minimumTemperatureColumn != nextFreeColumn) {
 
-            var series = temperatureChart.Series.Add(worksheet[$"{meanTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
+            var series = temperatureChart.Series.Add(worksheet[$"{minimumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataHeaderRow}"],
                 timestampRange,
-                worksheet[$"{meanTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{meanTemperatureColumn}{lastRowIndex}"]);
+                worksheet[$"{minimumTemperatureColumn}{ExcelReportHelper.DatalogMeasurementDataInitialRow}:{minimumTemperatureColumn}{lastRowIndex}"]);
 
             series.Marker.Symbol = MarkerStyle.Diamond;
             series.Marker.Size = ExcelReportHelper.ChartMarkerSize;
