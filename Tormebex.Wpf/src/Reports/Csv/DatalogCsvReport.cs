@@ -99,7 +99,7 @@ internal class DatalogCsvReport
             csv.WriteRecord<DatalogCsvReportLogSettings>(_reportLogSettings);
             csv.NextRecord();
             csv.NextRecord();
-            WriterLoggedData(csv, _model.LogData.AggregateData);
+            WriteLoggedData(csv, _model.LogData.AggregateData);
         }
     }
 
@@ -107,7 +107,7 @@ internal class DatalogCsvReport
     /// Writes one header row and then one row per timestamp; every non-empty series becomes a
     /// column in the order of the checks below, so header and value order always match.
     /// </summary>
-    private static void WriterLoggedData(CsvWriter csv, Protocol.Data.Datalog.LoggedData logData)
+    private static void WriteLoggedData(CsvWriter csv, Protocol.Data.Datalog.LoggedData logData)
     {
         csv.WriteField<String>("Timestamps");
 
