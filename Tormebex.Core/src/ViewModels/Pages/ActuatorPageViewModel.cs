@@ -5,7 +5,7 @@ namespace Tormebex.Core.ViewModels.Pages;
 /// <summary>
 /// Represents the Actuator page view model, allowing the user to configure actuator settings.
 /// </summary>
-public partial class AcutatorPageViewModel : PageViewModel
+public partial class ActuatorPageViewModel : PageViewModel
 {
     /// <summary>
     /// Configured Actuator Parameters.
