@@ -35,8 +35,7 @@ namespace Tormebex.Core.Helpers
         {
             try
             {
-                var response = await _communicationLink.SendAsync(request);
-                return response;
+                return await _communicationLink.SendAsync(request);
             }
             catch (Exception ex)
             {

@@ -104,11 +104,10 @@ public partial class CalibrationCertificatePageViewModel : PageViewModel
 
         if (responseCommand is null) return null;
 
-        var result =
+        var (response, responseCode) =
             _communicationHelper.TryParseResponse<ReadCalibrationCertificateInfoResponse>(
                 responseCommand);
 
-        var (response, responseCode) = result;
         // A parsed response with any code other than Success is treated the same as no reply, so
         // callers see null in both cases.
         if (response is null) return null;
@@ -126,11 +125,10 @@ public partial class CalibrationCertificatePageViewModel : PageViewModel
 
         if (responseCommand is null) return null;
 
-        var result =
+        var (response, responseCode) =
             _communicationHelper.TryParseResponse<WriteCalibrationCertificateInfoResponse>(
                 responseCommand);
 
-        var (response, responseCode) = result;
         if (response is null) return null;
         if (responseCode != ResponseCode.Success) return null;
 

@@ -248,13 +248,12 @@ namespace Tormebex.Core.ViewModels.Pages
       // The port is released before returning so the next port can be probed. Failure paths
       // already disconnect inside the helpers.
       Disconnect();
-      var device = new DeviceComPortConnection()
+      return new DeviceComPortConnection()
       {
         ModelName = data.DeviceInfo.Model,
         SerialNumber = data.DeviceInfo.SerialNumber,
         Port = currentPort
       };
-      return device;
     }
 
     private async Task<bool> TryToConnect(object serviceId)
@@ -284,10 +283,8 @@ namespace Tormebex.Core.ViewModels.Pages
       {
         // On timeout the callback throws a TimeoutException, which the catch turns into a null
         // result.
-        var response = await _communicationLink.SendAsync(new ReadDeviceInfoRequest())
-                                               .WithTimeout(TimeSpan.FromMilliseconds(IdentificationTimeoutMs), () => { throw new TimeoutException(); });
-
-        return response;
+        return await _communicationLink.SendAsync(new ReadDeviceInfoRequest())
+                                       .WithTimeout(TimeSpan.FromMilliseconds(IdentificationTimeoutMs), () => { throw new TimeoutException(); });
       }
       catch (Exception e)
       {
@@ -304,8 +301,7 @@ namespace Tormebex.Core.ViewModels.Pages
         if (!response.HasResponseError)
         {
           // The device info is read from the start of the payload.
-          var data = ReadDeviceInfoResponse.FromDataBytes(response.Data, 0);
-          return data;
+          return ReadDeviceInfoResponse.FromDataBytes(response.Data, 0);
         }
         else
         {

@@ -207,8 +207,7 @@ public partial class LeakTestRecipeViewModel : ObservableObject
         }
 
         // Only the parsed response is returned; the response code is ignored for clear.
-        var parseResponse = _communicationHelper.TryParseResponse<ClearLeakTestRecipeResponse>(clearRecipeCmd);
-        return parseResponse.Item1;
+        return _communicationHelper.TryParseResponse<ClearLeakTestRecipeResponse>(clearRecipeCmd).commandResponse;
     }
 
     [RelayCommand(CanExecute = nameof(CanSelectLeakTestRecipe))]
@@ -238,8 +237,7 @@ public partial class LeakTestRecipeViewModel : ObservableObject
             return null;
         }
 
-        var parseResponse = _communicationHelper.TryParseResponse<SelectLeakTestRecipeResponse>(selectRecipeCmd);
-        return parseResponse.Item1;
+        return _communicationHelper.TryParseResponse<SelectLeakTestRecipeResponse>(selectRecipeCmd).commandResponse;
     }
 
     /// <summary>
