@@ -1,6 +1,5 @@
 using Tormebex.Protocol.Data.Sensor;
 using Tormebex.Protocol.Data.Units;
-using System.Runtime.CompilerServices;
 
 namespace Tormebex.Core.Models.Reports
 {
