@@ -111,7 +111,7 @@ public partial class LeakTestRecipesPageViewModel : PageViewModel
             }
             
             // Update the UI with the recipe
-            LeakTestRecipes.ElementAt(recipeNumber - 1).Update((recipeNumber), recipe);
+            LeakTestRecipes.ElementAt(recipeNumber - 1).Update(recipeNumber, recipe);
         }
     }
     

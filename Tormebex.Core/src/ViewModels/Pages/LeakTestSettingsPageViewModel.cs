@@ -153,7 +153,7 @@ public partial class LeakTestSettingsPageViewModel : PageViewModel
 
         // The tag comes from reading the whole selected recipe with the same request that the
         // recipes page uses.
-        return response?.Recipe.Tag;
+        return response.Recipe.Tag;
     }
 
     /// <summary>
@@ -276,7 +276,7 @@ public partial class LeakTestSettingsPageViewModel : PageViewModel
             return null;
         }
 
-        return response?.TestSettings;
+        return response.TestSettings;
     }
     
     /// <summary>
