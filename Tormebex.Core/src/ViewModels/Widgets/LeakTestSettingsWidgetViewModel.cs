@@ -141,18 +141,18 @@ namespace Tormebex.Core.ViewModels.Widgets {
             if (value != null) {
                 // The valid range is 1 to 99 999 seconds inclusive. The limits are passed as
                 // format arguments so the localized message shows the same numbers.
-                if (RunTimeInSeconds < 1) {
+                if (RunTimeInSeconds < LeakTestSettings.MinimumRunTimeInSeconds) {
                     AddError(nameof(RunTimeInSeconds), string.Format(
                         provider: CultureInfo.InvariantCulture,
                         format: LocalizationManager.Strings["LeakTestSettings.RunTime.ValueLow.ErrorMessage"],
-                        args: 1));
+                        args: LeakTestSettings.MinimumRunTimeInSeconds));
                 }
 
-                if (RunTimeInSeconds > 99_999) {
+                if (RunTimeInSeconds > LeakTestSettings.MaximumRunTimeInSeconds) {
                     AddError(nameof(RunTimeInSeconds), string.Format(
                         provider: CultureInfo.InvariantCulture,
                         format: LocalizationManager.Strings["LeakTestSettings.RunTime.ValueHigh.ErrorMessage"],
-                        args: 99_999));
+                        args: LeakTestSettings.MaximumRunTimeInSeconds));
                 }
             } else {
                 AddError(nameof(RunTimeInSeconds), LocalizationManager.Strings["LeakTestSettings.ParameterNull.ErrorMessage"]);
@@ -197,18 +197,18 @@ namespace Tormebex.Core.ViewModels.Widgets {
 
             if (value != null) {
                 // The precision range is 0 to 5 inclusive.
-                if (LeakRateResolutionDigits < 0) {
+                if (LeakRateResolutionDigits < LeakTestSettings.MinimumLeakRatePrecision) {
                     AddError(nameof(LeakRateResolutionDigits), string.Format(
                         provider: CultureInfo.InvariantCulture,
                         format: LocalizationManager.Strings["LeakTestSettings.LeakRatePrecision.ValueLow.ErrorMessage"],
-                        args: (sbyte)0));
+                        args: LeakTestSettings.MinimumLeakRatePrecision));
                 }
 
-                if (LeakRateResolutionDigits > 5) {
+                if (LeakRateResolutionDigits > LeakTestSettings.MaximumLeakRatePrecision) {
                     AddError(nameof(LeakRateResolutionDigits), string.Format(
                         provider: CultureInfo.InvariantCulture,
                         format: LocalizationManager.Strings["LeakTestSettings.LeakRatePrecision.ValueHigh.ErrorMessage"],
-                        args: (sbyte)5));
+                        args: LeakTestSettings.MaximumLeakRatePrecision));
                 }
             } else {
                 AddError(nameof(LeakRateResolutionDigits), LocalizationManager.Strings["LeakTestSettings.ParameterNull.ErrorMessage"]);
@@ -232,18 +232,18 @@ namespace Tormebex.Core.ViewModels.Widgets {
 
                 // The checks run on the rounded value, so a value just above 999 999 that rounds
                 // down to it is accepted.
-                if (MaximumAcceptedLeakRate < 0f) {
+                if (MaximumAcceptedLeakRate < LeakTestSettings.MinimumMaxLeakRate) {
                     AddError(nameof(MaximumAcceptedLeakRate), string.Format(
                         provider: CultureInfo.InvariantCulture,
                         format: LocalizationManager.Strings["LeakTestSettings.MaximumLeakRate.ValueLow.ErrorMessage"],
-                        args: 0f));
+                        args: LeakTestSettings.MinimumMaxLeakRate));
                 }
 
-                if (MaximumAcceptedLeakRate > 999_999f) {
+                if (MaximumAcceptedLeakRate > LeakTestSettings.MaximumMaxLeakRate) {
                     AddError(nameof(MaximumAcceptedLeakRate), string.Format(
                         provider: CultureInfo.InvariantCulture,
                         format: LocalizationManager.Strings["LeakTestSettings.MaximumLeakRate.ValueHigh.ErrorMessage"],
-                        args: 999_999f));
+                        args: LeakTestSettings.MaximumMaxLeakRate));
                 }
             } else {
                 AddError(nameof(MaximumAcceptedLeakRate), LocalizationManager.Strings["LeakTestSettings.ParameterNull.ErrorMessage"]);
