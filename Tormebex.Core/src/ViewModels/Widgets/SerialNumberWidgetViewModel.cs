@@ -247,7 +247,7 @@ public partial class SerialNumberWidgetViewModel : ObservableObject, INotifyData
         }
 
         // Inclusive range 1 to 99; zero is rejected.
-        if (value is < 1 or > 99)
+        if (value is < SerialNumber.MinimumYear or > SerialNumber.MaximumYear)
         {
             AddError(nameof(Year), LocalizationManager.Strings["SerialNumber.ValueOutOfLimits.ErrorMessage"]);
         }
@@ -268,7 +268,7 @@ public partial class SerialNumberWidgetViewModel : ObservableObject, INotifyData
         }
 
         // Inclusive range 1 to 12, one per calendar month.
-        if (value is < 1 or > 12)
+        if (value is < SerialNumber.MinimumMonth or > SerialNumber.MaximumMonth)
         {
             AddError(nameof(Month), LocalizationManager.Strings["SerialNumber.ValueOutOfLimits.ErrorMessage"]);
         }
@@ -289,7 +289,7 @@ public partial class SerialNumberWidgetViewModel : ObservableObject, INotifyData
         }
 
         // Inclusive range 1 to 999; zero is rejected.
-        if (value is < 1 or > 999)
+        if (value is < SerialNumber.MinimumOrder or > SerialNumber.MaximumOrder)
         {
             AddError(nameof(Order), LocalizationManager.Strings["SerialNumber.ValueOutOfLimits.ErrorMessage"]);
         }
