@@ -45,11 +45,10 @@ namespace Tormebex.Protocol.Commands.Responses
                 throw new ArgumentException("Too few bytes.", nameof(bytes));
             }
 
-            // The literal 1 here matches TagStrOffset, so moving the tag means changing both.
             return new WriteLeakTestLogTagResponse
             {
                 LogNumber = bytes[offset],
-                Tag = NullTerminatedASCIIString.FromBytes(bytes, offset + 1, TagStrLength)
+                Tag = NullTerminatedASCIIString.FromBytes(bytes, offset + TagStrOffset, TagStrLength)
             };
         }
 

@@ -45,12 +45,10 @@ namespace Tormebex.Protocol.Commands.Responses
                 throw new ArgumentException("Too few bytes.", nameof(bytes));
             }
 
-            // The literal 1 here matches TechnicianStrOffset, so moving the name means changing
-            // both.
             return new WriteLeakTestLogTechnicianResponse
             {
                 LogNumber = bytes[offset],
-                Technician = NullTerminatedASCIIString.FromBytes(bytes, offset + 1, TechnicianStrLength)
+                Technician = NullTerminatedASCIIString.FromBytes(bytes, offset + TechnicianStrOffset, TechnicianStrLength)
             };
         }
 

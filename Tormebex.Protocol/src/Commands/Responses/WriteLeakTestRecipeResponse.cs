@@ -48,7 +48,7 @@ namespace Tormebex.Protocol.Commands.Responses
             return new WriteLeakTestRecipeResponse
             {
                 RecipeNumber = bytes[offset],
-                Recipe = LeakTestRecipe.FromBytes(bytes, offset + 1)
+                Recipe = LeakTestRecipe.FromBytes(bytes, offset + RecipeOffset)
             };
         }
 

@@ -50,7 +50,7 @@ namespace Tormebex.Protocol.Commands.Responses
             return new WriteLogSettingsResponse
             {
                 LogNumber = bytes[offset],
-                Settings = LogSettings.FromBytes(bytes, offset + 1)
+                Settings = LogSettings.FromBytes(bytes, offset + SettingsOffset)
             };
         }
 
