@@ -91,13 +91,13 @@ namespace Tormebex.Protocol.Data.Rtc
                 return null;
             }
             // A non-null date with an impossible month or day still makes DateTime throw.
-            return new DateTime((int)Year, Month, Day);
+            return new DateTime(Year, Month, Day);
         }
         public static RtcDate FromDateTime(DateTime dateTime)
         {
             return new RtcDate
             {
-                YearOffset = (byte)((int)dateTime.Year - YearBase),
+                YearOffset = (byte)(dateTime.Year - YearBase),
                 Month = (byte)dateTime.Month,
                 Day = (byte)dateTime.Day,
             };

@@ -74,9 +74,9 @@ namespace Tormebex.Protocol.Data.Rtc
                 Date.Year,
                 Date.Month,
                 Date.Day,
-                (int)Time.Hour,
-                (int)Time.Minute,
-                (int)Time.Second,
+                Time.Hour,
+                Time.Minute,
+                Time.Second,
                 (int)Time.Millisecond
             );
         }

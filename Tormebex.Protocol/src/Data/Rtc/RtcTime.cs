@@ -81,7 +81,7 @@ namespace Tormebex.Protocol.Data.Rtc
         public DateTime ToDateTime()
         {
             // Only the time of day matters; the date is fixed at 2000-01-01.
-            return new DateTime(RtcDate.YearBase, RtcDate.FirstMonth, RtcDate.FirstDay, (int)Hour, (int)Minute, (int)Second, (int)Millisecond);
+            return new DateTime(RtcDate.YearBase, RtcDate.FirstMonth, RtcDate.FirstDay, Hour, Minute, Second, (int)Millisecond);
         }
         public static RtcTime FromDateTime(DateTime dateTime)
         {
