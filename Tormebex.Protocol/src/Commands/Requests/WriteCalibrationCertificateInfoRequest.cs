@@ -36,7 +36,7 @@ namespace Tormebex.Protocol.Commands.Requests
 
         private const int CertificateCodeStrLength = 16;
         private const int CertificateLinkStrLength = 32;
-        private const int CertificateDateLength = 4;
+        private const int CertificateDateLength = RtcDate.RequiredNumberOfBytes;
 
         /// <summary>
         /// Layout: code at 0 to 15, link at 16 to 47, date at 48 to 51.

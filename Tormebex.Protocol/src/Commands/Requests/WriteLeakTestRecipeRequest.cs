@@ -25,7 +25,7 @@ namespace Tormebex.Protocol.Commands.Requests
         public const int RequiredNumberOfDataBytes = 49;
 
         private const int RecipeNumberLength = 1;
-        private const int RecipeLength = 48;
+        private const int RecipeLength = LeakTestRecipe.RequiredNumberOfBytes;
 
         private const int RecipeNumberOffset = 0;
         private const int RecipeOffset = RecipeNumberOffset + RecipeNumberLength;

@@ -25,7 +25,7 @@ namespace Tormebex.Protocol.Commands.Requests
         public const int RequiredNumberOfDataBytes = 25;
 
         private const int LogNumberLength = 1;
-        private const int SettingsLength = 24;
+        private const int SettingsLength = LogSettings.RequiredNumberOfBytes;
 
         private const int LogNumberOffset = 0;
         private const int SettingsOffset = LogNumberOffset + LogNumberLength;

@@ -12,7 +12,7 @@ public class ReadClockDateResponse : ICommandResponse
     /// Fixed at 4 here instead of being taken from RtcDate.RequiredNumberOfBytes, so the two must
     /// be kept equal by hand.
     /// </summary>
-    public const int RequiredNumberOfDataBytes = 4;
+    public const int RequiredNumberOfDataBytes = RtcDate.RequiredNumberOfBytes;
 
     public static ReadClockDateResponse FromDataBytes(byte[] bytes, int offset)
     {

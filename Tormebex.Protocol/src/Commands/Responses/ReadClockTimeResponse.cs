@@ -11,7 +11,7 @@ public class ReadClockTimeResponse : ICommandResponse
     /// <summary>
     /// Fixed at 8 instead of being taken from RtcTime, so the two must stay in step by hand.
     /// </summary>
-    public const int RequiredNumberOfDataBytes = 8;
+    public const int RequiredNumberOfDataBytes = RtcTime.RequiredNumberOfBytes;
 
     public static ReadClockTimeResponse FromDataBytes(byte[] bytes, int offset)
     {

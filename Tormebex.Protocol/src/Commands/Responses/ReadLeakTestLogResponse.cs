@@ -19,7 +19,7 @@ public class ReadLeakTestLogResponse : ICommandResponse
     /// Must match the size LeakTestLog.FromBytes reads, because only this length is checked before
     /// that call.
     /// </summary>
-    private const int LogLength = 68;
+    private const int LogLength = LeakTestLog.RequiredNumberOfBytes;
 
     private const int LogNumberOffset = 0;
     private const int LogOffset = LogNumberOffset + LogNumberLength;

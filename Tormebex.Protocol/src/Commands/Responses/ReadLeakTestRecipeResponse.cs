@@ -19,7 +19,7 @@ public class ReadLeakTestRecipeResponse : ICommandResponse
     /// Must match what LeakTestRecipe.FromBytes reads, since only this total is checked before that
     /// call.
     /// </summary>
-    private const int RecipeLength = 48;
+    private const int RecipeLength = LeakTestRecipe.RequiredNumberOfBytes;
 
     private const int RecipeNumberOffset = 0;
     private const int RecipeOffset = RecipeNumberOffset + RecipeNumberLength;

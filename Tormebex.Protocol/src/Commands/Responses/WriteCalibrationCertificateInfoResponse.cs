@@ -17,7 +17,7 @@ namespace Tormebex.Protocol.Commands.Responses
         // Private constants
         private const int CertificateCodeStrLength = 16;
         private const int CertificateLinkStrLength = 32;
-        private const int CertificateDateLength = 4;
+        private const int CertificateDateLength = RtcDate.RequiredNumberOfBytes;
 
         private const int CertificateCodeStrOffset = 0;
         private const int CertificateLinkStrOffset = 16;

@@ -10,7 +10,7 @@ namespace Tormebex.Protocol.Commands.Responses
     {
         // Public constants
 
-        public const int RequiredNumberOfDataBytes = 4;
+        public const int RequiredNumberOfDataBytes = RtcDate.RequiredNumberOfBytes;
 
         // Public interface
 

@@ -10,7 +10,7 @@ namespace Tormebex.Protocol.Commands.Responses
     {
         // Public constants
 
-        public const int RequiredNumberOfDataBytes = 8;
+        public const int RequiredNumberOfDataBytes = RtcTime.RequiredNumberOfBytes;
 
         // Public interface
 

@@ -16,7 +16,7 @@ namespace Tormebex.Protocol.Commands.Responses
         // Private constants
 
         private const int RecipeNumberLength = 1;
-        private const int RecipeLength = 48;
+        private const int RecipeLength = LeakTestRecipe.RequiredNumberOfBytes;
 
         private const int RecipeNumberOffset = 0;
         private const int RecipeOffset = 1;

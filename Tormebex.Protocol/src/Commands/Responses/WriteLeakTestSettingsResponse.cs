@@ -11,11 +11,11 @@ namespace Tormebex.Protocol.Commands.Responses
     {
         // Public constants
 
-        public const int RequiredNumberOfDataBytes = 12;
+        public const int RequiredNumberOfDataBytes = LeakTestSettings.RequiredNumberOfBytes;
 
         // Private constants
 
-        private const int TestSettingsLength = 12;
+        private const int TestSettingsLength = LeakTestSettings.RequiredNumberOfBytes;
 
         private const int TestSettingsOffset = 0;
 

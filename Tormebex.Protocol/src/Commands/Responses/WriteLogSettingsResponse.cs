@@ -17,7 +17,7 @@ namespace Tormebex.Protocol.Commands.Responses
 
         private const int LogNumberLength = 1;
 
-        private const int SettingsLength = 24;
+        private const int SettingsLength = LogSettings.RequiredNumberOfBytes;
 
         private const int LogNumberOffset = 0;
 

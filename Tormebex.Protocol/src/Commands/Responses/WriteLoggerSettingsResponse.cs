@@ -11,11 +11,11 @@ namespace Tormebex.Protocol.Commands.Responses
     {
         // Public constants
 
-        public const int RequiredNumberOfDataBytes = 24;
+        public const int RequiredNumberOfDataBytes = LogSettings.RequiredNumberOfBytes;
 
         // Private constants
 
-        private const int SettingsLength = 24;
+        private const int SettingsLength = LogSettings.RequiredNumberOfBytes;
 
         private const int SettingsOffset = 0;
 

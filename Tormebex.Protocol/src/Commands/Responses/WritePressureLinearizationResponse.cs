@@ -12,7 +12,7 @@ namespace Tormebex.Protocol.Commands.Responses
     {
         // Public constants
 
-        public const int RequiredNumberOfDataBytes = 248;
+        public const int RequiredNumberOfDataBytes = LinearizationTable.RequiredNumberOfBytes;
 
         // Public interface
 

@@ -11,7 +11,7 @@ namespace Tormebex.Protocol.Commands.Responses
     {
         // Public constants
 
-        public const int RequiredNumberOfDataBytes = 8;
+        public const int RequiredNumberOfDataBytes = SerialNumber.RequiredNumberOfBytes;
 
         // Public interface
 
