@@ -16,8 +16,8 @@ namespace Tormebex.Protocol.Data.Device.ModelInformation
         public DPI110LPInformation(DeviceModel model, SemanticVersion firmwareVersion) : base(model, firmwareVersion)
         {
             // Only the minimum measurement interval differs from the default log limits, 0.5 s
-            // instead of 0.1 s; the private constant with the same value is not used here.
-            LogInfo = new ModelLogParameterInformation(8, 0.5f, 99_999.9f, 1, 130_380);
+            // instead of 0.1 s.
+            LogInfo = new ModelLogParameterInformation(8, MinimumIntervalinSeconds, 99_999.9f, 1, 130_380);
         }
     }
 }
