@@ -57,7 +57,7 @@ namespace Tormebex.Protocol.Data.Device
         /// <summary>
         /// The length of byte block for month.
         /// </summary>
-        private const int MonthtLength = sizeof(byte);
+        private const int MonthLength = sizeof(byte);
         /// <summary>
         /// The length of byte block for order.
         /// </summary>
@@ -78,7 +78,7 @@ namespace Tormebex.Protocol.Data.Device
         /// <summary>
         /// The start byte index for order.
         /// </summary>
-        private const int OrderOffset = MonthOffset + MonthtLength;
+        private const int OrderOffset = MonthOffset + MonthLength;
         /// <summary>
         /// The start byte index for sequence.
         /// </summary>

@@ -6,9 +6,9 @@ namespace Tormebex.Protocol.Data.Device.ModelInformation
     internal class DPI110E2Information : DeviceModelInformation
     {
         /// <summary>
-        /// The maximum number of logs.
+        /// The maximum number of samples.
         /// </summary>
-        private const int MaximumNumberOfLogs = 129_714;
+        private const int MaximumNumberOfSamples = 129_714;
         /// <summary>
         /// The number of leak test logs.
         /// </summary>
@@ -23,9 +23,9 @@ namespace Tormebex.Protocol.Data.Device.ModelInformation
         /// </summary>
         public DPI110E2Information(DeviceModel model, SemanticVersion firmwareVersion) : base(model, firmwareVersion)
         {
-            // The constant named MaximumNumberOfLogs is passed as the maximum number of samples,
-            // while the number of logs stays at 8.
-            LogInfo = new ModelLogParameterInformation(8, 0.1f, 99_999.9f, 1, MaximumNumberOfLogs);
+            // Only the maximum number of samples differs from the default log limits; the number
+            // of logs stays at 8.
+            LogInfo = new ModelLogParameterInformation(8, 0.1f, 99_999.9f, 1, MaximumNumberOfSamples);
             // This model raises the leak test limits from the default 12 logs and 4 recipes to 40
             // logs and 20 recipes.
             LeakTestInfo = new ModelLeakTestParameterInformation(NumberOfLeakTestLogs, NumberOfLeakTestRecipes);
