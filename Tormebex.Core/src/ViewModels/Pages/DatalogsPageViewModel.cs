@@ -138,7 +138,7 @@ public partial class DatalogsPageViewModel : PageViewModel
     {
         bool? clearLogsDialogResult = await _dialogManager.ShowDialogAndWaitResult<bool>(_clearLogsDialogViewModel);
 
-        // Kullanıcı günlükleri temizlemek üzere kabul ettiyse günlükleri temizleyin ve günlük başlıklarını yeniden doldurun
+        // If the user accepted clearing the logs, clear them and fill the log headers again
         if (clearLogsDialogResult != null && clearLogsDialogResult.Value == true)
         {
             // Clear runs before the reload so the refreshed list reflects the emptied device.

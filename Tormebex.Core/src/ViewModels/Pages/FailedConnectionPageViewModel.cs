@@ -19,7 +19,7 @@ public partial class FailedConnectionPageViewModel : PageViewModel
 	private readonly ConnectionSetupStore _connectionStore;
 
 	/// <summary>
-	/// The page navigation service for the communication window.
+	/// The page navigation service for the serial connection window.
 	/// </summary>
 	[ObservableProperty] private IPageNavigationService<SerialConnectionWindowViewModel> _pageNavigation;
 
@@ -32,7 +32,7 @@ public partial class FailedConnectionPageViewModel : PageViewModel
 	/// Initializes a new instance of the <see cref="FailedConnectionPageViewModel"/> class.
 	/// </summary>
 	/// <param name="pageNavigationService">
-	/// The page navigation service for the communication window.
+	/// The page navigation service for the serial connection window.
 	/// </param>
 	/// <param name="connectionStore">
 	/// The connection store used to validate and store the connection settings.
