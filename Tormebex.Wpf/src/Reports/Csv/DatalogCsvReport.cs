@@ -61,7 +61,7 @@ internal class DatalogCsvReport
         _reportLogInfo.NumberOfSamples = _model.LogInformation.NumberOfSamples;
 
         _reportLogSettings.LogMode = _model.LogSettings.LogModeCaption;
-        _reportLogSettings.MeassurementIntervalInSeconds = _model.LogSettings.MeasurementIntervalInSeconds;
+        _reportLogSettings.MeasurementIntervalInSeconds = _model.LogSettings.MeasurementIntervalInSeconds;
         _reportLogSettings.MaxNumberOfSamples = _model.LogSettings.MaxNumberOfSamples;
         _reportLogSettings.PressureUnit = _model.LogSettings.PressureUnitCaption;
         _reportLogSettings.TemperatureUnit = _model.LogSettings.TemperatureUnitCaption;

@@ -3,8 +3,7 @@ using CsvHelper.Configuration.Attributes;
 namespace Tormebex.Wpf.Reports.Csv;
 #nullable disable
 /// <summary>
-/// Settings row of a datalog report; the header reads MeasurementIntervalInSeconds from Name,
-/// whatever the property is spelled.
+/// Settings row of a datalog report; each header is read from Name.
 /// </summary>
 internal class DatalogCsvReportLogSettings
 {
@@ -14,7 +13,7 @@ internal class DatalogCsvReportLogSettings
 
     [Index(1)]
     [Name("MeasurementIntervalInSeconds")]
-    public float MeassurementIntervalInSeconds { get; set; }
+    public float MeasurementIntervalInSeconds { get; set; }
 
     [Index(2)]
     [Name("MaximumNumberOfSamples")]
