@@ -134,8 +134,6 @@ public partial class App : Application
         services.AddSingleton<ClearLeakTestLogsDialogViewModel>();
         services.AddSingleton<ExportLogDialogViewModel>();
         services.AddSingleton<ExportLeakTestLogDialogViewModel>();
-
-        services.AddSingleton<WindowMapper>();
     }
 
     static void SetupSerilog(HostBuilderContext hostContext, Serilog.LoggerConfiguration configuration)
